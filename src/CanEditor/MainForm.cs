@@ -189,7 +189,7 @@ namespace CanEditor
             else{
                 labelLogger1.Text = confPw4001Base.GetName();
                 labelSerial1.Text = "S/N:" + confPw4001Base.GetSerial();
-                if (confBase.GetInterface() == ConfigBase.EInterface.LAN)
+                if (confBase.GetInterface() == ConfigBase.EIfTypes.LAN)
                 {
                     labelInterface1.Text = string.Format("{0} ({1}:{2})",
                         confBase.GetInterface(), StrLib.GetStr(StrTblID.Port), confBase.GetLanPort());

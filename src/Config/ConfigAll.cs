@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
-using CanEditor.Src.Can;
-using CanEditor.Src.Operation;
 
 
 namespace CanEditor.Src.Config

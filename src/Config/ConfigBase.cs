@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO.Ports;
 using System.Net;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Components;
 using CanEditor.Src.String.Table;
-using LgDt;
+using static CanEditor.Src.Config.LgDt;
 
 
 

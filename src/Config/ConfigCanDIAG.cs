@@ -2,18 +2,12 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-using CanEditor.Src.DB;
-using CanEditor.Src.Can;
 using CanEditor.Src.Config;
 using CanEditor.Src.Lib;
 using CanEditor.Src.String;
-using CanEditor.Src.Signal;
-using CanEditor.Src.Message;
 using CanEditor.Src.String.Table;
-using CanEditor.Src.Measure.Can;
-using CanEditor.Src.Message.LinDb;
 
-using LgDt;
+using static CanEditor.Src.Config.LgDt;
 
 using System.Data;
 

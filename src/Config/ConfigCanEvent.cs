@@ -1,6 +1,6 @@
 using CanEditor.Src.Config;
 using CanEditor.Src.String.Table;
-using LgDt;
+using static CanEditor.Src.Config.LgDt;
 using System;
 using System.Data;
 
@@ -177,7 +177,7 @@ namespace CanEditor.Src.Config
     /// </summary>
     public static ConfigCanEvent.EFrameType TransFormat(ConfigCan.FrameFormat type)
     {
-      if (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == ConfigCanPort.EInterface.Can)
+      if (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == LgDtPW4001.ModeCAN_.CAN)
         return type == ConfigCan.FrameFormat.StandardID ? ConfigCanEvent.EFrameType.Can : ConfigCanEvent.EFrameType.ExpCan;
       return type != ConfigCan.FrameFormat.StandardID ? ConfigCanEvent.EFrameType.ExpCanFd : ConfigCanEvent.EFrameType.CanFd;
     }
@@ -220,7 +220,7 @@ namespace CanEditor.Src.Config
       byte num = (byte) this.m_PrgTbl.Rows[frameNo][ConfigCanEvent.m_ColDlc];
       // Classic CAN caps the reported DLC at 8, while the stored value stays unchanged. For
       // example, a stored 12 reads back as 8 on a Can interface and as 12 on any other interface.
-      if (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == ConfigCanPort.EInterface.Can && (int) num > 8)
+      if (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == LgDtPW4001.ModeCAN_.CAN && (int) num > 8)
         num = (byte) 8;
       return num;
     }

@@ -2,8 +2,8 @@ using System;
 using System.IO.Ports;
 using System.Data;
 using MetroFramework.Controls;
-using LgDt;
-using LgDtPW4001;
+using static CanEditor.Src.Config.LgDt;
+using static CanEditor.Src.Config.LgDtPW4001;
 
 
 namespace CanEditor.Src.Config

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Net;
 using System.Data;
 using System.Text;
+using System.Configuration;
 using CanEditor.Src.Config;
 using System.Threading;
 
@@ -213,7 +214,7 @@ namespace CanEditor.Src.Connect
             {
                 var txmsg = Connects.GetCmdHandshake();
                 this.m_IsProcessing = true;
-                this.m_UdpSck.Send(txmsg, txmsg.Length, IPAddress.Broadcast.ToString(), 6866);
+                this.m_UdpSck.Send(txmsg, txmsg.Length, ConfigurationManager.AppSettings["SearchAddress"], 6866);
                 Thread.Sleep(3000);
                 this.m_IsProcessing = false;
                 this.m_UdpSck.BeginReceive(new AsyncCallback(UdpRcvCallBack), null);

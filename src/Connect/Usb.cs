@@ -207,7 +207,15 @@ namespace CanEditor.Src.Connect
         // Search
         public string[] Search()
         {
-            string[] deviceNames = this.GetDeviceNames();
+            string[] deviceNames = null;
+            try
+            {
+                deviceNames = this.GetDeviceNames();
+            }
+            catch (Exception)
+            {
+                // The device query (WMI) fails where there is none, as under Mono: no USB instrument then.
+            }
 
             if (deviceNames != null)
             {

@@ -1,4 +1,4 @@
-using CanEditor.Src.Config.CyvoZaPW4001;
+using static CanEditor.Src.Config.LgDtPW4001;
 
 namespace CanEditor.Src.Controls
 {

@@ -412,7 +412,7 @@ namespace CanEditor.Src.Controls
 
             // A free slot is searched for only on the PW4001 series. Elsewhere topNo stays -1, so
             // the maximum-size warning is always shown.
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 var conf = MainForm.GetConfP().GetCanP().GetCanInput();
 
@@ -420,7 +420,7 @@ namespace CanEditor.Src.Controls
                 {
                     // The first channel that is not enabled becomes the target. When every channel
                     // is enabled, the warning is shown instead of the add form.
-                    if (!conf.GetEnable(i))
+                    if (conf.GetEnable(i) == LgDt.OnOff.Off)
                     {
                         topNo = i;
                         break;
@@ -478,7 +478,7 @@ namespace CanEditor.Src.Controls
             int maxSize = LibControl.GetUnitMaxSize(unitNo);
 
 
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 LibControl.GetTotalSettingSize(ref topNo, maxSize, (int)(All.CanChNum.InputCh));
             }
@@ -502,7 +502,7 @@ namespace CanEditor.Src.Controls
             int totalSize = 0;
             // For series other than PW4001 the total stays 0, and topErrNo therefore ends up as
             // the unit maximum.
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 totalSize = LibControl.GetTotalSettingSize(ref topErrCh, iMaxSize, (int)(All.CanChNum.InputCh));
             }

@@ -362,13 +362,13 @@ namespace CanEditor.Src.Controls
         /// <param name="e"></param>
         private void CHAssignButton_Click(object sender, EventArgs e)
         {
-            ConfigRoot confRoot = MainForm.GetConfP();
+            ConfigAll confRoot = MainForm.GetConfP();
 
-            LgDtPW4001.SeriseCAN_ series = confRoot.GetBaseP().GetSeries();
+            ConfigBase.ESeries series = confRoot.GetBaseP().GetSeries();
 
             switch (series)
             {
-                case LgDtPW4001.SeriseCAN_.PW4001:
+                case ConfigBase.ESeries.PW4001s:
                     OutputFormPw formPw = new OutputFormPw();
                     formPw.ShowDialog();
                     if (formPw.GetIsOk())

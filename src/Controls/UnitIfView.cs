@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CanEditor.Src.Drawing.Item;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.Config;
 

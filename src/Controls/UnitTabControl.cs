@@ -6,7 +6,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CanEditor.Src.Controls.Edit;
 
 namespace CanEditor.Src.Controls
 {
@@ -36,6 +35,8 @@ namespace CanEditor.Src.Controls
         public UnitTabControl()
         {
             InitializeComponent();
+            // Fills the interval combo here, not on Load: UpdatePW4001Item may run before Load.
+            UnitTabControl_Load(this, EventArgs.Empty);
             setEvent();
         }
 
@@ -80,9 +81,8 @@ namespace CanEditor.Src.Controls
             tabControlPw.Enabled = true;
             this.unitIfView1.UpdateItem();
             comboBoxUpdate.Visible = true;
-            // Runs only after Load has filled the items, or setting the index throws. The
-            // assignment raises SelectedIndexChanged, which writes the interval back and refreshes
-            // both lists.
+            // The constructor has filled the items. The assignment raises SelectedIndexChanged,
+            // which writes the interval back and refreshes both lists.
             comboBoxUpdate.SelectedIndex = (SByte)(MainForm.GetConfP().GetPw4001P().GetIntvl());
         }
 
@@ -329,7 +329,6 @@ namespace CanEditor.Src.Controls
             this.Size = new System.Drawing.Size(972, 575);
             this.UseCustomBackColor = true;
             this.UseCustomForeColor = true;
-            this.Load += new System.EventHandler(this.UnitTabControl_Load);
             this.tabControlPw.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
             this.tabPage4.ResumeLayout(false);

@@ -8,7 +8,7 @@ namespace CanEditor.Src.CustomTool {
         public Color ColorTop { get; set; }
         public Color ColorBottom { get; set; }
         public Color ColorFont { get; set; }
-        public String Title { get; set; }
+        public string Title { get; set; }
         /// <summary>
         /// Horizontal placement of Title within the client area.
         /// </summary>

@@ -1,11 +1,8 @@
 using CanEditor.Src.Config;
 using CanEditor.Src.File.ConvertFile;
 using CanEditor.Src.File.DataForm;
-using CanEditor.Src.File.DataForm.CanAppPW4001;
 using CanEditor.Src.File.DataForm.CanMainPW4001;
 using CanEditor.Src.File.DataForm.FileHeader;
-using CanEditor.Src.File.DataForm.FileHeader.SectionTable;
-using CanEditor.Src.LibForm;
 using CanEditor.Src.Lib;
 using System;
 using System.Collections.Generic;
@@ -242,8 +239,8 @@ namespace CanEditor.Src.File
             bool bRet = false;
 		    string ext = Path.GetExtension(fullPath);
 
-            int cmpExt1 = String.Compare(ext, ".CES",true);
-            int cmpExt2 = String.Compare(ext, ".SET", true);
+            int cmpExt1 = string.Compare(ext, ".CES",true);
+            int cmpExt2 = string.Compare(ext, ".SET", true);
 
             if (0 == cmpExt1 || 0 == cmpExt2)
             {
@@ -269,7 +266,7 @@ namespace CanEditor.Src.File
         unsafe private bool IsSystemCan(byte* pSrc)
         {
             bool bRet = false;
-            if (Memory.Comp(pSrc, "SYSTEM_CAN"))
+            if (Memory.Comp(pSrc, "SYSTEM_CAN", 0))
             {
                 bRet = true;
             }
@@ -278,7 +275,7 @@ namespace CanEditor.Src.File
         unsafe private bool IsSystemCommon(byte* pSrc)
         {
             bool bRet = false;
-            if (Memory.Comp(pSrc, "SYSTEM_COMMON"))
+            if (Memory.Comp(pSrc, "SYSTEM_COMMON", 0))
             {
                 bRet = true;
             }
@@ -287,7 +284,7 @@ namespace CanEditor.Src.File
         unsafe private bool IsSystemMisc(byte* pSrc)
         {
             bool bRet = false;
-            if (Memory.Comp(pSrc, "SYSTEM_MISC"))
+            if (Memory.Comp(pSrc, "SYSTEM_MISC", 0))
             {
                 bRet = true;
             }
@@ -296,7 +293,7 @@ namespace CanEditor.Src.File
         unsafe private bool IsSystemUdf(byte* pSrc)
         {
             bool bRet = false;
-            if (Memory.Comp(pSrc, "SYSTEM_UDF"))
+            if (Memory.Comp(pSrc, "SYSTEM_UDF", 0))
             {
                 bRet = true;
             }
@@ -305,11 +302,11 @@ namespace CanEditor.Src.File
         unsafe private ESectionType AnalySectionType(byte* pSrc)
         {
             ESectionType bRet = ESectionType.Unknown;
-            if (Memory.Comp(pSrc, m_SectionIdApp))
+            if (Memory.Comp(pSrc, m_SectionIdApp, 0))
             {
                 bRet = ESectionType.CanApp;
             }
-            else if (Memory.Comp(pSrc, "CES_FILE"))
+            else if (Memory.Comp(pSrc, "CES_FILE", 0))
             {
                 bRet = ESectionType.Ces;
             }
@@ -418,7 +415,7 @@ namespace CanEditor.Src.File
             }
             m_FileSizeInfo = (uint)Marshal.SizeOf(typeof(FormCanMainPW4001));
 
-            m_CheckList.Add(new CheckFileInfo(ESectionType.CanMain, (uint)chunkTopPos, (uint)Marshal.SizeOf(typeof(FormCanMainPW4001))));
+            m_CheckList.Add(new CheckFileInfo(ESectionType.SetBin, (uint)chunkTopPos, (uint)Marshal.SizeOf(typeof(FormCanMainPW4001))));
             m_NowSize += (uint)Marshal.SizeOf(typeof(FormCanMainPW4001));
         }
         unsafe private bool CheckFiles(string fullPath, bool isSameSeries = false)

@@ -3,15 +3,12 @@ using System.Linq;
 
 using CanEditor.Src.File.ConvertFile;
 using CanEditor.Src.File.DataForm;
-using CanEditor.Src.File.DataForm.FileHeader.SectionTable;
 using CanEditor.Src.File.DataForm.CanMainPW4001;
-using CanEditor.Src.File.DataForm.CanAppPW4001;
 
 
 using System.Runtime.InteropServices;
 using System.IO;
 using static CanEditor.Src.File.CheckFile;
-using CanEditor.Src.LibForm;
 
 using CanEditor.Src.Lib;
 

@@ -7,12 +7,10 @@ using CanEditor.Src.File.ConvertFile;
 using CanEditor.Src.File.DataForm;
 
 using CanEditor.Src.File.DataForm.FileHeader;
-using CanEditor.Src.File.DataForm.FileHeader.SectionTable;
 
 using CanEditor.Src.File.DataForm.CanMainPW4001;
 
 using CanEditor.Src.Lib;
-using CanEditor.Src.LibForm;
 
 
 namespace CanEditor.Src.File

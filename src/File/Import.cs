@@ -99,7 +99,7 @@ namespace CanEditor.Src.File
             ret += GetOneItemStr(m_ValueType.ToString(), false);	//Type
             ret += GetOneItemStr(m_StartBit.ToString(), false);	//StartBit
             ret += GetOneItemStr(m_BitLen.ToString(), false);	//BitLen
-            ret += GetOneItemStr(((byte)m_ByteOrder).ToString(), false);	//ByteOrder
+            ret += GetOneItemStr(((byte)ConfigCanInput.ReverseEndian(m_ByteOrder)).ToString(), false);	//ByteOrder (DBC: 1 = Intel)
             ret += GetOneItemStr(((byte)m_Signed).ToString(), false);	//Signed
             ret += GetOneItemStr(m_ValueType.ToString(), false);	//ValueType
             ret += GetOneItemStr(m_Factor.ToString(), false);	//Factor
@@ -154,14 +154,14 @@ namespace CanEditor.Src.File
             //--- 拡張子に応じて分岐
             int ret = FILE_RESULT_ERROR;
             string ext = System.IO.Path.GetExtension(srcFile);
-            if (0 == String.Compare(ext, ".CDF", true)) {
+            if (0 == string.Compare(ext, ".CDF", true)) {
                 // Init writes the CSV header and reloads the source bytes. m_StrCode is assigned
                 // only after Init, so a header written without the encoding does not depend on it.
                 Init(srcFile, targetFile);
                 m_StrCode = "shift_jis";
                 ret = ReadCdfFile(targetFile);
             }
-            else if (0 == String.Compare(ext, ".CES", true)) {
+            else if (0 == string.Compare(ext, ".CES", true)) {
                 // For CES files the previously loaded m_FileData is kept rather than reread,
                 // because CES content is handled through checkFile.
                 Init(srcFile, targetFile, false);
@@ -214,7 +214,7 @@ namespace CanEditor.Src.File
                         m_Type = ConfigCan.FrameFormat.ExtendedID;
                         // The ID field is 8 ASCII characters of hex text at the start of the
                         // record, not a binary number.
-                        StrParse.ToNum<uint>(StrParse.BinToStr((IntPtr)writeBuf, (int)ECdfOfs.CDF_POS_OFS_BYTE - (int)ECdfOfs.CDF_POS_OFS_ID, "ASCII"), out m_ID, System.Globalization.NumberStyles.HexNumber);   //ID
+                        StrParse.ToNum<uint>(StrParse.BinToStr((IntPtr)writeBuf, (int)ECdfOfs.CDF_POS_OFS_BYTE - (int)ECdfOfs.CDF_POS_OFS_ID, "ASCII"), ref m_ID, System.Globalization.NumberStyles.HexNumber);   //ID
 
                         Memory.Copy((IntPtr)(&tmp_us), (IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_BYTE), (int)ECdfOfs.CDF_POS_OFS_BIT - (int)ECdfOfs.CDF_POS_OFS_BYTE);     //Byteは2バイト
                         Memory.Copy((IntPtr)(&tmp_Bit), (IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_BIT), (int)ECdfOfs.CDF_POS_OFS_LEN - (int)ECdfOfs.CDF_POS_OFS_BIT);    //Bitは2バイト
@@ -250,8 +250,8 @@ namespace CanEditor.Src.File
                         // Factor and offset are 12-character ASCII text fields. Half-width and
                         // full-width spaces are stripped before parsing so that padded numbers
                         // still convert.
-                        StrParse.ToNum<double>(StrParse.BinToStr((IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_RATE), (int)ECdfOfs.CDF_POS_OFS_OFFSET - (int)ECdfOfs.CDF_POS_OFS_RATE, "ASCII").Replace(" ", "").Replace("　", ""), out m_Factor, StrParse.ToDoubleStyle);   //Factor
-                        StrParse.ToNum<double>(StrParse.BinToStr((IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_OFFSET), (int)ECdfOfs.CDF_POS_OFS_END - (int)ECdfOfs.CDF_POS_OFS_OFFSET, "ASCII").Replace(" ", "").Replace("　", ""), out m_Offset, StrParse.ToDoubleStyle);   //Offset
+                        StrParse.ToNum<double>(StrParse.BinToStr((IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_RATE), (int)ECdfOfs.CDF_POS_OFS_OFFSET - (int)ECdfOfs.CDF_POS_OFS_RATE, "ASCII").Replace(" ", "").Replace("　", ""), ref m_Factor, StrParse.ToDoubleStyle);   //Factor
+                        StrParse.ToNum<double>(StrParse.BinToStr((IntPtr)(writeBuf + (int)ECdfOfs.CDF_POS_OFS_OFFSET), (int)ECdfOfs.CDF_POS_OFS_END - (int)ECdfOfs.CDF_POS_OFS_OFFSET, "ASCII").Replace(" ", "").Replace("　", ""), ref m_Offset, StrParse.ToDoubleStyle);   //Offset
 
                         //--- CAN変換
                         m_MsgName = "CDF File";

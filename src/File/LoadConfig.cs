@@ -175,14 +175,14 @@ namespace CanEditor.Src.File
                 //パース
                 if (7 == readItem.Length)
                 {
-                    StrParse.ToNum<int>(readItem[0], out fill, System.Globalization.NumberStyles.Integer);
-                    StrParse.ToNum<int>(readItem[1], out top, System.Globalization.NumberStyles.Integer);
-                    StrParse.ToNum<int>(readItem[2], out left, System.Globalization.NumberStyles.Integer);
-                    StrParse.ToNum<int>(readItem[3], out width, System.Globalization.NumberStyles.Integer);
-                    StrParse.ToNum<int>(readItem[4], out height, System.Globalization.NumberStyles.Integer);
-                    StrParse.ToNum<int>(readItem[5], out lang, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[0], ref fill, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[1], ref top, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[2], ref left, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[3], ref width, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[4], ref height, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[5], ref lang, System.Globalization.NumberStyles.Integer);
                     // The seventh field is written by ExecSaveIni as the series.
-                    StrParse.ToNum<int>(readItem[6], out loggerS, System.Globalization.NumberStyles.Integer);
+                    StrParse.ToNum<int>(readItem[6], ref loggerS, System.Globalization.NumberStyles.Integer);
                 }
             }
         }

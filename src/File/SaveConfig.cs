@@ -51,7 +51,7 @@ namespace CanEditor.Src.File
             return ncesf.SaveCesAllFileAll(FileIo.GetDefaultCesFullPath(true));
         }
 
-        public static FileIo.EFileErr ExecSaveDbc(String path)
+        public static FileIo.EFileErr ExecSaveDbc(string path)
         {
             FileIo.EFileErr ret = CreateDbcFile.SaveDbcFile(path);
             return ret;

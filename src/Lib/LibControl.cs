@@ -111,8 +111,8 @@ namespace CanEditor.Src.Lib {
         public static int GetUnitMaxSize(int unit = 0) {
             int size = 500;
 
-            // The Ce series allows 20 entries per unit. Every other series uses 500.
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Ce) {
+            // The PW4001s series allows 20 entries per unit. Every other series uses 500.
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s) {
                 size = 20;
             }
 
@@ -130,7 +130,7 @@ namespace CanEditor.Src.Lib {
             var can = MainForm.GetConfP().GetCanP().GetCanInput();
 
             for (int ch = 0; ch < checkCnt; ch++) {
-                if (can.GetStore(ch) && (can.GetEnable(ch) != ConfigCanInput.EDisOrEnable.Disable)) {
+                if (can.GetStore(ch) && (can.GetEnable(ch) != LgDt.OnOff.Off)) {
                     totalSize++;
                     if (overCnt == -1 && max < totalSize) {
                         overCnt = ch;
@@ -207,7 +207,7 @@ namespace CanEditor.Src.Lib {
 
         public static bool CheckBitPos(int dataLen, int sttBit, ConfigCanInput.EEndianType endian) {
             bool ret = false;
-            if (endian == ConfigCanInput.EEndianType.LittleEndian) {
+            if (endian == ConfigCanInput.EEndianType.Intel_Little) {
                 ret = CheckBitPosLittle(dataLen, sttBit);
             }
             else {

@@ -140,7 +140,7 @@ namespace CanEditor.Src.Lib {
         }
 
         public static string UnitPossibleSizeString(int now, int max) {
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Ce) {
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s) {
                 return StrLib.GetStr(StrTblID.ReceiveNum) + ": " + now.ToString() + "/" + max.ToString();
             }
             else {

@@ -58,7 +58,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             InitializeComponent();
             m_SrcCh = 0;
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW3)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 ComboBoxType.Items.Add(StrLib.GetStr(StrTblID.CopySelectedItemPw));
                 ComboBoxType.Items.Add(StrLib.GetStr(StrTblID.CopyAllItemPw));
@@ -83,7 +83,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             CheckBoxSetting();
             UpdateItem();
         }
-        public void SetSourceStr(String sourceStr, int ch)
+        public void SetSourceStr(string sourceStr, int ch)
         {
             labelSource.Text = StrLib.GetStr(StrTblID.CopySource) + " : " + sourceStr;
             m_SrcCh = ch;
@@ -158,7 +158,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             {
                 // The loop stops at the first disabled channel, so channels after it are never
                 // copied to, even if enabled. The source channel itself is skipped.
-                if (conf.GetEnable(i) == ConfigCanInput.EEnable.Disable)
+                if (conf.GetEnable(i) == LgDt.OnOff.Off)
                 {
                     break;
                 }
@@ -243,8 +243,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             var srcFrm = conf.GetFormat(m_SrcCh);
             var dstFrm = conf.GetFormat(dst);
             // 2047 is the largest 11-bit standard ID and 536870911 the largest 29-bit extended ID.
-            uint dstM = (dstFrm == ConfigCan.FrameFormat.Stnd) ? 2047u : 536870911u;
-            uint srcM = (srcFrm == ConfigCan.FrameFormat.Stnd) ? 2047u : 536870911u;
+            uint dstM = (dstFrm == ConfigCan.FrameFormat.StandardID) ? 2047u : 536870911u;
+            uint srcM = (srcFrm == ConfigCan.FrameFormat.StandardID) ? 2047u : 536870911u;
 
             // With both items checked, format and ID are copied together, so they always stay
             // consistent with each other. With only one checked, it is copied only if the

@@ -51,7 +51,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             comboBoxFrame.Items.Add(StrLib.GetStr(StrTblID.ChFormatExtended));
 
             // DLC
-            int nMaxDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.ConfigCan.EInterface.High) ? 9 : 16;
+            int nMaxDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.LgDtPW4001.ModeCAN_.CAN) ? 9 : 16;
             if (MainForm.GetConfP().GetCanP().GetCanPort().GetISO())
             {
                 nMaxDlc = 42;
@@ -231,8 +231,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 // @notice ConfigCanEvent で過剰なメモリ保持防止対策を行ってしまったため
                 //         ここで上限チェックを行う
-                int nLimitDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.ConfigCan.EInterface.High) ?
-                    8 : 16;
+                int nLimitDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.LgDtPW4001.ModeCAN_.CAN) ?
+                    8 : 15;
                 // For the High interface the list holds only 0 to 8, so a larger stored DLC is cut
                 // to 8 to stay a valid index.
                 if (nLimitDlc < nDlc)

@@ -233,7 +233,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             InputListControl.SetInputListVieParam(ref customGridUnit, isP13, false);
 
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
 
             InputListControl.SetColunms(ref m_ItemListDst, ref customGridUnit, this.Name);
 
@@ -339,7 +339,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 // フィルタ条件
                 bool isFilter = cfgBase.GetFilter() == ConfigBase.EFilter.On ? true : false;
-                bool isOr = (cfgBase.GetFilterCondition() == ConfigBase.EFilterCondition.Or) ? true : false;
+                bool isOr = (cfgBase.GetFilterCondition() == ConfigBase.EFilterCond.Or) ? true : false;
                 bool isDistinction = (cfgBase.GetFilterDistinction() == ConfigBase.EFilterDistinction.On) ? true : false;
                 string strFltMsg = cfgBase.GetFilterMessage();
                 string strFltSig = cfgBase.GetFilterSignal();
@@ -446,7 +446,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
             }
 
-            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo);
+            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, 0);
         }
         /// <summary>
         /// True while DelateDtUpdate rebuilds the unit grid, so the CellFormatting handlers skip
@@ -532,7 +532,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                             bool isIDValid = false;
                             uint id = 0;
 
-                            if (StrParse.ToNum<uint>(strs[(int)EConvItem.ID], out id, NumberStyles.None) == true)
+                            if (StrParse.ToNum<uint>(strs[(int)EConvItem.ID], ref id, NumberStyles.None) == true)
                             {
                                 // A record whose ID field equals 0xC0000000 is dropped like an
                                 // unparsable one.
@@ -576,7 +576,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                                 short startBit = 0;
                                 // A field that fails to parse leaves its column at the table's
                                 // default value.
-                                if (StrParse.ToNum<short>(strs[(int)EConvItem.StartBit], out startBit, NumberStyles.None) == true)
+                                if (StrParse.ToNum<short>(strs[(int)EConvItem.StartBit], ref startBit, NumberStyles.None) == true)
                                 {
                                     ms_dtDbcList.Rows[itemNo]["StartBit"] = startBit;
                                 }
@@ -586,11 +586,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                                 byte byteOrder = 0;
                                 byte valType = 0;
                                 byte vtSrc = 0;
-                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.BitLen], out dataLen, NumberStyles.None) == true)
+                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.BitLen], ref dataLen, NumberStyles.None) == true)
                                 {
                                     ms_dtDbcList.Rows[itemNo]["Len"] = dataLen;
                                 }
-                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.ByteOrder], out byteOrder, NumberStyles.None) == true)
+                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.ByteOrder], ref byteOrder, NumberStyles.None) == true)
                                 {
                                     // The byte order from the file is inverted by ReverseEndian
                                     // before it is stored.
@@ -603,14 +603,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                                 // not set. A value type above 0 maps to Float + (vtSrc - 1): 1
                                 // gives Float, 2 the member after it. Otherwise the sign field is
                                 // cast directly.
-                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.Sign], out valType, NumberStyles.None) == true)// Sign
+                                if (StrParse.ToNum<byte>(strs[(int)EConvItem.Sign], ref valType, NumberStyles.None) == true)// Sign
                                 {
-                                    if (StrParse.ToNum<byte>(strs[(int)EConvItem.ValueType], out vtSrc, NumberStyles.None) == true) // Value type
+                                    if (StrParse.ToNum<byte>(strs[(int)EConvItem.ValueType], ref vtSrc, NumberStyles.None) == true) // Value type
                                     {
                                         if (0 < vtSrc)
                                         {
                                             ms_dtDbcList.Rows[itemNo]["ValType"] =
-                                                (ConfigCanInput.EValType)(sbyte)(ConfigCanInput.EValType.Float + (vtSrc - 1));
+                                                (ConfigCanInput.EValType)((sbyte)ConfigCanInput.EValType.Float + vtSrc - 1);
                                         }
                                         else
                                         {
@@ -623,32 +623,32 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                                 double offset = 0;
                                 double max = 0;
                                 double min = 0;
-                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Factor], out factor, NumberStyles.None) == true) // Factor
+                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Factor], ref factor, NumberStyles.None) == true) // Factor
                                 {
-                                    if (StrParse.TransDigit(factor, out factor, det) == true)
+                                    if (StrParse.TransDigit(factor, ref factor, det) == true)
                                     {
                                         ms_dtDbcList.Rows[itemNo]["Ratio"] = factor;
                                     }
                                 }
-                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Offset], out offset, NumberStyles.None) == true) // Offset
+                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Offset], ref offset, NumberStyles.None) == true) // Offset
                                 {
-                                    if (StrParse.TransDigit(offset, out offset, det) == true)
+                                    if (StrParse.TransDigit(offset, ref offset, det) == true)
                                     {
                                         ms_dtDbcList.Rows[itemNo]["Offset"] = offset;
                                     }
                                 }
                                 bool isMaxW = false;
                                 bool isMinW = false;
-                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Max], out max, NumberStyles.None) == true) // Max
+                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Max], ref max, NumberStyles.None) == true) // Max
                                 {
-                                    if (StrParse.TransDigit(max, out max, 5) == true)
+                                    if (StrParse.TransDigit(max, ref max, 5) == true)
                                     {
                                         isMaxW = true;
                                     }
                                 }
-                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Min], out min, NumberStyles.None) == true) // Min
+                                if (StrParse.ToNum<double>(strs[(int)EConvItem.Min], ref min, NumberStyles.None) == true) // Min
                                 {
-                                    if (StrParse.TransDigit(min, out min, 5) == true)
+                                    if (StrParse.TransDigit(min, ref min, 5) == true)
                                     {
                                         isMinW = true;
                                     }
@@ -1067,7 +1067,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             ExecListToUnit(true);
 
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
 
             UpdateItem(false);
         }
@@ -1101,7 +1101,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             ExecListToUnit(true);
 
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
 
             UpdateItem(false);
         }
@@ -1110,7 +1110,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             ExecListToUnit(false);
 
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
 
             UpdateItem(false);
         }
@@ -1149,7 +1149,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 {
                     MainForm.GetConfP().GetCanP().GetCanInput().ConfigReset();
 
-                    LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count);
+                    LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
                 }
 
                 if (deleteForm.GetDeleteAct() != DeleteForm.DeleteAct.Cancel)
@@ -1178,7 +1178,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     gridView.Rows[e.RowIndex].Cells[(int)e.ColumnIndex].Value = store;
 
                     UpdateItem(false);
-                    InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo);
+                    InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, 0);
 
                     Refresh();
                 }
@@ -1241,10 +1241,10 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     e.Value = ConfigCanInput.GetOffsetStr((double)ms_dtDbcList.Rows[row]["Offset"]);
                     break;
                 case InputListControl.ItemID.Max:
-                    e.Value = StrParse.GetDigitStr((double)ms_dtDbcList.Rows[row]["Max"]);
+                    e.Value = StrParse.GetDigitStr((double)ms_dtDbcList.Rows[row]["Max"], 5);
                     break;
                 case InputListControl.ItemID.Min:
-                    e.Value = StrParse.GetDigitStr((double)ms_dtDbcList.Rows[row]["Min"]);
+                    e.Value = StrParse.GetDigitStr((double)ms_dtDbcList.Rows[row]["Min"], 5);
                     break;
                 default:
                     break;

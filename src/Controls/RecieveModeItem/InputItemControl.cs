@@ -83,7 +83,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             //  Evolを見つけたらChTypeを見えないようにして、
             //  その空いた部分にErrを表示させる
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 LabelChType.Visible = false;
                 ComboBoxChType.Visible = false;
@@ -109,7 +109,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             //  CANデータかIDカウントかで、CANデータ
             bool IsOn = false;
-            if ((ConfigCanInput.EItemType)ComboBoxChType.SelectedIndex == ConfigCanInput.EItemType.Can)
+            if ((ConfigCanInput.EItemType)ComboBoxChType.SelectedIndex == ConfigCanInput.EItemType.CanData)
             {
                 IsOn = true;
             }
@@ -194,7 +194,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 LabelTextBox.Text = m_sBData.GetSigName();
                 UnitTextBox.Text = m_sBData.GetUnit();
-                ConfigCanInput.EInput Input = (ConfigCanInput.EInput)m_sBData.GetInputType();
+                ConfigCanInput.EInputType Input = (ConfigCanInput.EInputType)m_sBData.GetInputType();
                 RateTextBox.Text = StrParse.GetDigitStr(m_sBData.GetRatio(), 11);
                 OffsetTextBox.Text = StrParse.GetDigitStr(m_sBData.GetOffset(), 11);
                 Ret = true;
@@ -241,7 +241,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // A disabled channel opens with the last written settings, when a backup exists,
             // instead of its own stored values. An enabled channel, or one with no backup yet,
             // always loads from CanInput.
-            if (CanInput.GetEnable(m_No) == ConfigCanInput.EEnable.Off)//Offだったらバックアップ取得
+            if (CanInput.GetEnable(m_No) == LgDt.OnOff.Off)//Offだったらバックアップ取得
             {
                 //  バックアップあれば取得
                 if (GetBackup())
@@ -262,7 +262,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             LabelTextBox.Text = CanInput.GetSigName(m_No);
             UnitTextBox.Text = CanInput.GetUnit(m_No);
-            ConfigCanInput.EInput Input = CanInput.GetInputType(m_No);
+            ConfigCanInput.EInputType Input = CanInput.GetInputType(m_No);
             RateTextBox.Text = StrParse.GetDigitStr(CanInput.GetRatio(m_No), 11);
             OffsetTextBox.Text = StrParse.GetDigitStr(CanInput.GetOffset(m_No), 11);
         }
@@ -281,7 +281,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // by re-parsing. Start bit and length only count for CAN data because they are hidden
             // for ID count. Name and unit are never checked here.
             bool InvalidExist = false;
-            if (chType == ConfigCanInput.EItemType.Can)
+            if (chType == ConfigCanInput.EItemType.CanData)
             {
                 if (StartBitTextBox.BackColor != m_BackColor )
                 {
@@ -347,11 +347,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             if (b == false)
             {
-                b |= !StrParse.ToNum(LibControl.GetHexStr(IDTextBox.Text), out W_ID, NumberStyles.HexNumber);
-                if (W_ItemType == (byte)ConfigCanInput.EItemType.Can)
+                b |= !StrParse.ToNum(LibControl.GetHexStr(IDTextBox.Text), ref W_ID, NumberStyles.HexNumber);
+                if (W_ItemType == (byte)ConfigCanInput.EItemType.CanData)
                 {
-                    b |= !StrParse.ToNum(StartBitTextBox.Text, out W_StartBit, NumberStyles.None);
-                    b |= !StrParse.ToNum(DataLenTextBox.Text, out W_DatLen, NumberStyles.None);
+                    b |= !StrParse.ToNum(StartBitTextBox.Text, ref W_StartBit, NumberStyles.None);
+                    b |= !StrParse.ToNum(DataLenTextBox.Text, ref W_DatLen, NumberStyles.None);
                 }
                 else
                 {
@@ -361,8 +361,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     W_DatLen = 16;
                     W_ValType = (byte)(ConfigCanInput.EValType.Unsigned);
                 }
-                b |= !StrParse.ToNum(RateTextBox.Text, out W_Ratio, NumberStyles.None);
-                b |= !StrParse.ToNum(OffsetTextBox.Text, out W_Offset, NumberStyles.None);
+                b |= !StrParse.ToNum(RateTextBox.Text, ref W_Ratio, NumberStyles.None);
+                b |= !StrParse.ToNum(OffsetTextBox.Text, ref W_Offset, NumberStyles.None);
                 
             }
 
@@ -379,9 +379,9 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 CanInput.SetFormat(m_No, (ConfigCan.FrameFormat)W_Format);
                 CanInput.SetId(m_No, W_ID);
 
-                // The signal name is only stored on the Evol series; on other series the name
+                // The signal name is only stored on the PW4001s series; on other series the name
                 // field is edited but not saved.
-                if(MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+                if(MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
                 {
                     CanInput.SetSigName(m_No, SigName);
                 }
@@ -545,12 +545,12 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         private void LabelTextBox_TextChanged(object sender, EventArgs e)
         {
-            String strBuf = "";
+            string strBuf = "";
             int maxLen;
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 maxLen = 40;
-                // On Evol only printable ASCII from 0x20 to 0x7E is kept. Assigning Text re-enters
+                // On PW4001s only printable ASCII from 0x20 to 0x7E is kept. Assigning Text re-enters
                 // this handler, which then finds nothing left to strip.
                 LabelTextBox.Text = Regex.Replace(LabelTextBox.Text, @"[^\u0020-\u007E]", string.Empty);
             }
@@ -559,7 +559,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 maxLen = 40;
             }
 
-            if (StrParse.TruncateString(out strBuf, LabelTextBox.Text, maxLen) == true)
+            if (StrParse.TruncateString(ref strBuf, LabelTextBox.Text, maxLen) == true)
             {
                 // Truncation replaces Text, which would move the caret. The caret position is
                 // saved and restored so typing continues in place.
@@ -571,11 +571,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         private void UnitTextBox_TextChanged(object sender, EventArgs e)
         {
-            String strBuf = "";
+            string strBuf = "";
             int maxLen;
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
-                // The unit limit is 8 characters on Evol and 7 otherwise, and Evol also strips
+                // The unit limit is 8 characters on PW4001s and 7 otherwise, and PW4001s also strips
                 // non-printable-ASCII characters.
                 maxLen = 8;
                 UnitTextBox.Text = Regex.Replace(UnitTextBox.Text, @"[^\u0020-\u007E]", string.Empty);
@@ -585,7 +585,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 maxLen = 7;
             }
 
-            if (StrParse.TruncateString(out strBuf, UnitTextBox.Text, maxLen) == true)
+            if (StrParse.TruncateString(ref strBuf, UnitTextBox.Text, maxLen) == true)
             {
                 int pos = UnitTextBox.SelectionStart;
                 UnitTextBox.Text = strBuf;
@@ -601,14 +601,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (LibControl.IsRangeCheckTxtBox(ref IDTextBox, IdHexStr, m_BackColor, ConfigCan.GetIdMax((ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex), (uint)0, NumberStyles.HexNumber))
             {
                 uint IdNum = 0;
-                if (StrParse.ToNum(IdHexStr, out IdNum, NumberStyles.HexNumber))
+                if (StrParse.ToNum(IdHexStr, ref IdNum, NumberStyles.HexNumber))
                 {
                     labelIdRange.Text = "(" + IdNum.ToString() + "d)";
                 }
             }
             else
             {
-                if ((ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex == ConfigCan.FrameFormat.Normal)
+                if ((ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex == ConfigCan.FrameFormat.StandardID)
                 {
                     labelIdRange.Text = StrLib.GetStr(StrTblID.IdRangeStandard);
                 }
@@ -625,8 +625,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             int DataLen = 0;
             int StartBit = 0;
-            bool b1 = StrParse.ToNum<int>(DataLenTextBox.Text, out DataLen, NumberStyles.None);
-            bool b2 = StrParse.ToNum<int>(StartBitTextBox.Text, out StartBit, NumberStyles.None);
+            bool b1 = StrParse.ToNum<int>(DataLenTextBox.Text, ref DataLen, NumberStyles.None);
+            bool b2 = StrParse.ToNum<int>(StartBitTextBox.Text, ref StartBit, NumberStyles.None);
 
             if (b1 && b2 )
             {
@@ -734,7 +734,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         }
 
 
-        private bool CheckDefaultMaxMinItem(String itemTxt, ref TextBox tBox,
+        private bool CheckDefaultMaxMinItem(string itemTxt, ref TextBox tBox,
             double max, double min, int digit, bool isDefault = true)
         {
             bool isOk = false;
@@ -759,7 +759,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         }
 
-        private void SetErrLabel(String itemStr, bool isErrMaxMin, bool isErrDigit, bool isDefault = true)
+        private void SetErrLabel(string itemStr, bool isErrMaxMin, bool isErrDigit, bool isDefault = true)
         {
             labelErr.Visible = (isErrMaxMin | isErrDigit);
             if (labelErr.Visible)
@@ -779,7 +779,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
                 else
                 {
-                    if(MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+                    if(MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
                     {
                         if (isErrMaxMin)
                         {
@@ -815,11 +815,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // message is not overwritten.
                 if (!labelErr.Visible)
                 {
-                    double aVal;
-                    double bVal;
+                    double aVal = 0;
+                    double bVal = 0;
 
-                    bool a = StrParse.ToNum<double>(tBox.Text, out aVal, NumberStyles.None);
-                    bool b = StrParse.ToNum<double>(tBoxOther.Text, out bVal, NumberStyles.None);
+                    bool a = StrParse.ToNum<double>(tBox.Text, ref aVal, NumberStyles.None);
+                    bool b = StrParse.ToNum<double>(tBoxOther.Text, ref bVal, NumberStyles.None);
 
                     if (a && b)
                     {
@@ -846,7 +846,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
         }
 
-        private void CheckDefaultMaxMinItem(String itemTxt, ref TextBox tBox, ref TextBox tBoxOther)
+        private void CheckDefaultMaxMinItem(string itemTxt, ref TextBox tBox, ref TextBox tBoxOther)
         {    
             CheckDefaultMaxMinItem(itemTxt, ref tBox, 9.9999e+29, -9.9999e+29, 5, true);
 
@@ -856,11 +856,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             CheckSameValue(ref tBoxOther, ref tBox);
         }
 
-        private bool CheckDbcItem(String itemTxt, ref TextBox tBox)
+        private bool CheckDbcItem(string itemTxt, ref TextBox tBox)
         {
-            // Evol allows ±99999.99 with 6 digits. Other series allow about ±1.7976931348e+308
+            // PW4001s allows ±99999.99 with 6 digits. Other series allow about ±1.7976931348e+308
             // with 11 digits, close to the double limit.
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.Evol)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 return CheckDefaultMaxMinItem(itemTxt, ref tBox, 99999.99, -99999.99, 6, false);
             }
@@ -873,12 +873,12 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         }
 
-        private void CheckFactorValue(String itemStr)
+        private void CheckFactorValue(string itemStr)
         {
             if (CheckDbcItem(StrLib.GetStr(StrTblID.ChFactor), ref RateTextBox))
             {
                 double val = 0;
-                if (StrParse.ToNum<double>(RateTextBox.Text, out val, NumberStyles.None))
+                if (StrParse.ToNum<double>(RateTextBox.Text, ref val, NumberStyles.None))
                 {
                     // A factor of 0 passes the range check but is still rejected, so the box is
                     // flagged after range validation succeeds.

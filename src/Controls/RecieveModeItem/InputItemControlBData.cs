@@ -23,13 +23,13 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private bool m_Exist = false;
 
         //  チャネル種別
-        private ConfigCanInput.EItemType m_ChType = ConfigCanInput.EItemType.CAN;
+        private ConfigCanInput.EItemType m_ChType = ConfigCanInput.EItemType.CanData;
 
         //  ID
         private UInt32 m_Id = 0;
 
         //  フォーマット
-        private ConfigCan.FrameFormat m_Format = ConfigCan.FrameFormat.Standard;
+        private ConfigCan.FrameFormat m_Format = ConfigCan.FrameFormat.StandardID;
 
         //  信号名
         private string m_SigName = "";
@@ -41,7 +41,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private UInt16 m_BitLen = 8;
 
         //  エンディアン種別
-        private ConfigCanInput.EEndianType m_EndianType = ConfigCanInput.EEndianType.LitleEndian;
+        private ConfigCanInput.EEndianType m_EndianType = ConfigCanInput.EEndianType.Intel_Little;
 
         //  値種別
         private ConfigCanInput.EValType m_ValType = ConfigCanInput.EValType.Signed;

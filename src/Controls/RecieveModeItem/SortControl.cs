@@ -69,7 +69,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             comboBoxOrder.Items.Add(StrLib.GetStr(StrTblID.SortDesc));
             comboBoxOrder.SelectedIndex = (int)m_OrderItem;
 
-            if (MainForm.GetConfP().GetBaseP().GetSeries() == SConfigProject.ESeries.PwTypeA)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == Config.ConfigBase.ESeries.PW4001s)
             {
                 labelExplanation.Text = StrLib.GetStr(StrTblID.RelocationExpPw);
             }

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.Controls.RecieveModeItem;
 using CanEditor.Src.CustomTool;
-using CanEditor.Src.Can;
 using CanEditor.Src.SubForms.RecieveModeForm;
-using LibCanDriver.Src;
 using MetroFramework;
 using CanEditor.Src.SubForms;
 using CanEditor.Src.SubForms.DIAG;
@@ -488,8 +486,8 @@ namespace CanEditor.Src.Controls.ReciveMode
                 int index = dataGrid1.SelectedRows[0].Index;
                 ConfigCanEvent actionlist = MainForm.GetConfP().GetCanP().GetCanEvent();
 
-                // Overwrites frames 0 to 19 with the selected frame's enable, frame, ID, DLC,
-                // timing and all eight data words; the source row itself is skipped.
+                // Overwrites frames 0 to 19 with the selected frame's enable, frame, ID, DLC, data
+                // length, timing and all eight data words; the source row itself is skipped.
                 for (int count = 0; count < 20; count++)
                 {
                     if (index != count)
@@ -498,6 +496,7 @@ namespace CanEditor.Src.Controls.ReciveMode
                         actionlist.SetFrame(count, actionlist.GetFrame(index));
                         actionlist.SetId(count, actionlist.GetId(index));
                         actionlist.SetDlc(count, actionlist.GetDlc(index));
+                        actionlist.SetDataLen(count, actionlist.GetDataLen(index));
                         actionlist.SetTiming(count, actionlist.GetTiming(index));
                         for (int dcount = 0; dcount < 8; dcount++)
                         {

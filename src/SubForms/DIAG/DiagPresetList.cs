@@ -1,5 +1,4 @@
 using CanEditor.Src.Config;
-using CanEditor.Src.FormCtrl;
 using System.Collections.Generic;
 
 namespace CanEditor.Src.SubForms.DIAG

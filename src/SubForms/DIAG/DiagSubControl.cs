@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
-using CanEditor.Src.Config.LgDt;
+using static CanEditor.Src.Config.LgDt;
 using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.CustomTool;
@@ -176,7 +176,7 @@ namespace CanEditor.Src.SubForms.DIAG
             ConfigCanDIAG diag = MainForm.GetConfP().GetCanP().GetCanDIAG();
             // A DID may be 0-FFFF and a PID 0-FF.
             UInt32 max = (m_Type == ConfigCanDIAG.DiagMeasType.J1979_2) ? 0xffff : (UInt32)0xff;
-            if (LibControl.IsRangeCheckTxtBox(ref IDTextBox, idStr, m_BackColor, max, 0, NumberStyles.HexNumber))
+            if (LibControl.IsRangeCheckTxtBox(ref IDTextBox, idStr, m_BackColor, max, 0u, NumberStyles.HexNumber))
             {
                 UInt32 data = 0;
                 if (StrParse.ToNum(idStr, ref data, NumberStyles.HexNumber))
@@ -343,7 +343,7 @@ namespace CanEditor.Src.SubForms.DIAG
             {
                 min = 1;
             }
-            if (LibControl.IsRangeCheckTxtBox(ref TextBoxRetByte, TextBoxRetByte.Text, m_BackColor, 64, min, NumberStyles.None))
+            if (LibControl.IsRangeCheckTxtBox(ref TextBoxRetByte, TextBoxRetByte.Text, m_BackColor, 64u, min, NumberStyles.None))
             {
                 labelRetByteRange.Text = "";
             }
@@ -369,7 +369,7 @@ namespace CanEditor.Src.SubForms.DIAG
                 StrParse.ToNum(TextBoxRetByte.Text, ref retByte);
                 // The start must lie inside the reply, e.g. 8 reply bytes allow a start of 0-7.
                 UInt32 max = retByte - 1;
-                if (LibControl.IsRangeCheckTxtBox(ref TextBoxRetStart, TextBoxRetStart.Text, m_BackColor, max, 0, NumberStyles.None))
+                if (LibControl.IsRangeCheckTxtBox(ref TextBoxRetStart, TextBoxRetStart.Text, m_BackColor, max, 0u, NumberStyles.None))
                 {
                     labelRetStartRange.Text = "";
                 }
@@ -524,7 +524,7 @@ namespace CanEditor.Src.SubForms.DIAG
                 }
                 else
                 {
-                    if (MainForm.GetConfP().GetBaseP().GetSeries() == Series.PW4001)
+                    if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
                     {
                         if (isErrMaxMin)
                         {
@@ -790,7 +790,7 @@ namespace CanEditor.Src.SubForms.DIAG
         {
             UInt32 retID = 0;
 
-            if (aFormat == ConfigCan.FrameFormat.ST)
+            if (aFormat == ConfigCan.FrameFormat.StandardID)
             {
                 if (outID <= 0x7f7)
                 {
@@ -833,14 +833,14 @@ namespace CanEditor.Src.SubForms.DIAG
         {
             string idStr = LibControl.GetHexStr(IDTextBoxEcu.Text);
             UInt32 max = ConfigCan.GetIdMax((ConfigCan.FrameFormat)(comboBoxFormat.SelectedIndex));
-            if (checkBoxAuto.Checked && ((ConfigCan.FrameFormat)(comboBoxFormat.SelectedIndex)) == ConfigCan.FrameFormat.ST)
+            if (checkBoxAuto.Checked && ((ConfigCan.FrameFormat)(comboBoxFormat.SelectedIndex)) == ConfigCan.FrameFormat.StandardID)
             {
                 // With Auto on a standard frame, the limit drops by 8 so that the derived ECU ID +
                 // 8 stays within the standard ID range.
                 max -= 8;
             }
 
-            if (LibControl.IsRangeCheckTxtBox(ref IDTextBoxEcu, idStr, m_BackColor, max, 0, NumberStyles.HexNumber))
+            if (LibControl.IsRangeCheckTxtBox(ref IDTextBoxEcu, idStr, m_BackColor, max, 0u, NumberStyles.HexNumber))
             {
                 UInt32 data = 0;
                 if (StrParse.ToNum(idStr, ref data, NumberStyles.HexNumber))
@@ -850,7 +850,7 @@ namespace CanEditor.Src.SubForms.DIAG
             }
             else
             {
-                if (comboBoxFormat.SelectedIndex == (int)ConfigCan.FrameFormat.ST)
+                if (comboBoxFormat.SelectedIndex == (int)ConfigCan.FrameFormat.StandardID)
                 {
                     if (checkBoxAuto.Checked)
                     {
@@ -886,7 +886,7 @@ namespace CanEditor.Src.SubForms.DIAG
             // The response ID is checked against the full format range, without the −8 used for
             // the ECU ID.
             UInt32 max = ConfigCan.GetIdMax((ConfigCan.FrameFormat)(comboBoxFormat.SelectedIndex));
-            if (LibControl.IsRangeCheckTxtBox(ref textBoxPw, idStr, m_BackColor, max, 0, NumberStyles.HexNumber))
+            if (LibControl.IsRangeCheckTxtBox(ref textBoxPw, idStr, m_BackColor, max, 0u, NumberStyles.HexNumber))
             {
                 UInt32 data = 0;
                 if (StrParse.ToNum(idStr, ref data, NumberStyles.HexNumber))
@@ -896,7 +896,7 @@ namespace CanEditor.Src.SubForms.DIAG
             }
             else
             {
-                if (comboBoxFormat.SelectedIndex == (int)ConfigCan.FrameFormat.ST)
+                if (comboBoxFormat.SelectedIndex == (int)ConfigCan.FrameFormat.StandardID)
                 {
                     labelToPW.Text = StrLib.GetStr(StrTblID.IdRangeStandard);
                 }

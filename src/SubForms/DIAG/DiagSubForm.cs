@@ -3,8 +3,6 @@ using System.Windows.Forms;
    
 
 using CanEditor.Src.Config;
-using CanEditor.Src.SubForms.ConfigDialog;
-using CanEditor.Src.UserControls;
 using CanEditor.Src.String.Table;
 
 

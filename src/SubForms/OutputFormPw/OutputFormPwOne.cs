@@ -1,5 +1,5 @@
 using CanEditor.Src.Config;
-using CanEditor.Src.Config.CyvoZaPW4001;
+using static CanEditor.Src.Config.LgDtPW4001;
 using CanEditor.Src.CustomTool;
 using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;

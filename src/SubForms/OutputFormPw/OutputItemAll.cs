@@ -67,7 +67,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             }
 
             //set event
-            Control[] controls = OutputItemBase.GetAllControls(this);
+            Control[] controls = OutputItemBase.GetAllControls(this).ToArray();
             foreach (Control item in controls)
             {
                 // The exact type is matched, so controls derived from ButtonCustom are not wired

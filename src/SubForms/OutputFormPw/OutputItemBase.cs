@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Management;
 
 namespace CanEditor.Src.SubForms.OutputFormPw
 {
@@ -73,8 +72,8 @@ namespace CanEditor.Src.SubForms.OutputFormPw
                 }
                 else if (item.GetType().Equals(typeof(CustomTool.ButtonCustom)))
                 {
-                    // Any button type other than ON_CONTROLS is wired as a clear-row button.
-                    if (((CustomTool.ButtonCustom)item).Type == CustomTool.ButtonCustom.TitleType.ON_CONTROLS)
+                    // Any button type other than ButtonOn is wired as a clear-row button.
+                    if (((CustomTool.ButtonCustom)item).Type == CustomTool.ButtonCustom.ButtonType.ButtonOn)
                     {
                         ((CustomTool.ButtonCustom)item).MouseClick += new MouseEventHandler(this.all_OnButton);
                     }
