@@ -407,6 +407,7 @@ namespace CanEditor.Src.Controls
                     canOutMsg.SetOutput(dt.Index, true);
                     m_OutDisplayTbl.Rows[dt.Index][table_Output] = true;
                 }
+                canOutMsg.SetIdAll(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface(), canOutMsg.GetStartId());
                 UpdateCheck();
                 Refresh();
             }
@@ -428,6 +429,7 @@ namespace CanEditor.Src.Controls
                     canOutMsg.SetOutput(dt.Index, false);
                     m_OutDisplayTbl.Rows[dt.Index][table_Output] = false;
                 }
+                canOutMsg.SetIdAll(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface(), canOutMsg.GetStartId());
                 UpdateCheck();
                 Refresh();
             }
@@ -453,6 +455,7 @@ namespace CanEditor.Src.Controls
                     canOutMsg.SetOutput(dt.Index, !before);
                     m_OutDisplayTbl.Rows[dt.Index][table_Output] = !before;
                 }
+                canOutMsg.SetIdAll(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface(), canOutMsg.GetStartId());
                 UpdateCheck();
                 Refresh();
             }

@@ -62,9 +62,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelMode
             // 
-            this.labelMode.Location = new System.Drawing.Point(12, 45);
+            this.labelMode.Location = new System.Drawing.Point(12, 42);
             this.labelMode.Name = "labelMode";
-            this.labelMode.Size = new System.Drawing.Size(200, 23);
+            this.labelMode.Size = new System.Drawing.Size(200, 25);
             this.labelMode.TabIndex = 20;
             this.labelMode.Tag = "PortIf";
             this.labelMode.Text = "Mode";
@@ -82,9 +82,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelIso
             // 
-            this.labelIso.Location = new System.Drawing.Point(12, 79);
+            this.labelIso.Location = new System.Drawing.Point(12, 76);
             this.labelIso.Name = "labelIso";
-            this.labelIso.Size = new System.Drawing.Size(200, 23);
+            this.labelIso.Size = new System.Drawing.Size(200, 25);
             this.labelIso.TabIndex = 21;
             this.labelIso.Tag = "PortISO15765";
             this.labelIso.Text = "ISO15765-2";
@@ -101,9 +101,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelTerm
             // 
-            this.labelTerm.Location = new System.Drawing.Point(12, 113);
+            this.labelTerm.Location = new System.Drawing.Point(12, 110);
             this.labelTerm.Name = "labelTerm";
-            this.labelTerm.Size = new System.Drawing.Size(200, 23);
+            this.labelTerm.Size = new System.Drawing.Size(200, 25);
             this.labelTerm.TabIndex = 22;
             this.labelTerm.Tag = "PortTerminator";
             this.labelTerm.Text = "Terminator";
@@ -120,9 +120,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelBitrate
             // 
-            this.labelBitrate.Location = new System.Drawing.Point(12, 147);
+            this.labelBitrate.Location = new System.Drawing.Point(12, 144);
             this.labelBitrate.Name = "labelBitrate";
-            this.labelBitrate.Size = new System.Drawing.Size(200, 23);
+            this.labelBitrate.Size = new System.Drawing.Size(200, 25);
             this.labelBitrate.TabIndex = 23;
             this.labelBitrate.Tag = "PorBitRate";
             this.labelBitrate.Text = "Speed";
@@ -139,9 +139,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelPoint
             // 
-            this.labelPoint.Location = new System.Drawing.Point(12, 181);
+            this.labelPoint.Location = new System.Drawing.Point(12, 178);
             this.labelPoint.Name = "labelPoint";
-            this.labelPoint.Size = new System.Drawing.Size(200, 23);
+            this.labelPoint.Size = new System.Drawing.Size(200, 25);
             this.labelPoint.TabIndex = 24;
             this.labelPoint.Tag = "PortPoint";
             this.labelPoint.Text = "Sampling point";
@@ -155,11 +155,10 @@ namespace CanEditor.Src.SubForms
             this.numericUpDownPoint.Name = "numericUpDownPoint";
             this.numericUpDownPoint.Size = new System.Drawing.Size(80, 25);
             this.numericUpDownPoint.TabIndex = 4;
-            this.numericUpDownPoint.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelPointUnit
             // 
-            this.labelPointUnit.Location = new System.Drawing.Point(302, 181);
+            this.labelPointUnit.Location = new System.Drawing.Point(302, 178);
             this.labelPointUnit.Name = "labelPointUnit";
             this.labelPointUnit.Size = new System.Drawing.Size(24, 23);
             this.labelPointUnit.TabIndex = 34;
@@ -168,9 +167,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelDBitrate
             // 
-            this.labelDBitrate.Location = new System.Drawing.Point(12, 215);
+            this.labelDBitrate.Location = new System.Drawing.Point(12, 212);
             this.labelDBitrate.Name = "labelDBitrate";
-            this.labelDBitrate.Size = new System.Drawing.Size(200, 23);
+            this.labelDBitrate.Size = new System.Drawing.Size(200, 25);
             this.labelDBitrate.TabIndex = 25;
             this.labelDBitrate.Tag = "PortDBitRate";
             this.labelDBitrate.Text = "Data speed";
@@ -187,9 +186,9 @@ namespace CanEditor.Src.SubForms
             // 
             // labelDPoint
             // 
-            this.labelDPoint.Location = new System.Drawing.Point(12, 249);
+            this.labelDPoint.Location = new System.Drawing.Point(12, 246);
             this.labelDPoint.Name = "labelDPoint";
-            this.labelDPoint.Size = new System.Drawing.Size(200, 23);
+            this.labelDPoint.Size = new System.Drawing.Size(200, 25);
             this.labelDPoint.TabIndex = 26;
             this.labelDPoint.Tag = "PortDPoint";
             this.labelDPoint.Text = "Data sampling point";
@@ -203,11 +202,10 @@ namespace CanEditor.Src.SubForms
             this.numericUpDownDPoint.Name = "numericUpDownDPoint";
             this.numericUpDownDPoint.Size = new System.Drawing.Size(80, 25);
             this.numericUpDownDPoint.TabIndex = 6;
-            this.numericUpDownDPoint.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelDPointUnit
             // 
-            this.labelDPointUnit.Location = new System.Drawing.Point(302, 249);
+            this.labelDPointUnit.Location = new System.Drawing.Point(302, 246);
             this.labelDPointUnit.Name = "labelDPointUnit";
             this.labelDPointUnit.Size = new System.Drawing.Size(24, 23);
             this.labelDPointUnit.TabIndex = 36;

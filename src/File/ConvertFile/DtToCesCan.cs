@@ -95,18 +95,18 @@ namespace CanEditor.Src.File.ConvertFile {
             }
         }
 
-        private unsafe void SetCanMsgMain(FormCanMainPW4001.DtCanAll* pAll, bool isDisp) {
+        private unsafe void SetCanMsgMain(FormCanMainPW4001.DtCanAll* pAll, bool isTrans) {
             ConfigCanOutMsg outMsg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
 
             pAll->outFormat = (byte)outMsg.GetFormat();
-            pAll->outInterval = (byte)outMsg.GetInterval(isDisp);
+            pAll->outInterval = (byte)outMsg.GetInterval(isTrans);
             pAll->outEndian = (byte)outMsg.GetEndian();
             pAll->outStartId = outMsg.GetStartId();
             pAll->outSendNum = outMsg.GetSendNum();
 
             FormCanMainPW4001.DtCanOutOne* pOut = (FormCanMainPW4001.DtCanOutOne*)pAll->outMsg;
             for (int i = 0; i < LgDtPW4001.kMaxNumCanMeasOutputEdit; i++, pOut++) {
-                uint item = (ushort)outMsg.GetCalcItem(i, isDisp);
+                uint item = (ushort)outMsg.GetCalcItem(i, true);
                 pOut->item = (byte)item;
                 pOut->id = (outMsg.GetId(i) & FormCanMainPW4001.DtCanOutOne.kIdMask)
                          | (outMsg.GetOutput(i) ? FormCanMainPW4001.DtCanOutOne.kOutputBit : 0)

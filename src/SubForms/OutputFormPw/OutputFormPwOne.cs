@@ -153,11 +153,9 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			ConfigCanOutMsg canOutMsg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
 			comboBoxFormat.SelectedIndex = (int)(byte)canOutMsg.GetFormat();
 			startIDBox.Text = LibControl.GetHexFooter(canOutMsg.GetStartId());
-			// The combo index is the stored interval minus the first value in m_IntervalList. For
-			// example, with a 10 ms base the list starts at 1, so a stored 3 selects index 2.
-			// SetComboBoxItem must have filled the list before this runs.
-			int intervalOffset = (byte)m_IntervalList[0];
-			comboBoxSendInterval.SelectedIndex = (byte)canOutMsg.GetInterval(true) - intervalOffset;
+			// The combo index is the stored interval's position in m_IntervalList, which
+			// SetComboBoxItem must have filled before this runs.
+			comboBoxSendInterval.SelectedIndex = m_IntervalList.IndexOf(canOutMsg.GetInterval(true));
 			textBoxSendNum.Text = canOutMsg.GetSendNum().ToString();
 			m_workCalcType = canOutMsg.GetCalcItem(pos, true);
 			ConvCalcItemToItem(m_workCalcType);

@@ -510,7 +510,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.buttonDispAllOff.Selected = false;
             this.buttonDispAllOff.Size = new System.Drawing.Size(15, 15);
             this.buttonDispAllOff.TabIndex = 348;
-            this.buttonDispAllOff.Text = null;
+            this.buttonDispAllOff.Text = "";
             this.buttonDispAllOff.Type = CanEditor.Src.CustomTool.ButtonCustom.ButtonType.ButtonOff;
             this.buttonDispAllOff.MouseClick += new System.Windows.Forms.MouseEventHandler(this.buttonDispAllOff_MouseClick);
             // 
@@ -522,7 +522,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.buttonDispAllOn.Selected = false;
             this.buttonDispAllOn.Size = new System.Drawing.Size(15, 15);
             this.buttonDispAllOn.TabIndex = 347;
-            this.buttonDispAllOn.Text = null;
+            this.buttonDispAllOn.Text = "";
             this.buttonDispAllOn.Type = CanEditor.Src.CustomTool.ButtonCustom.ButtonType.ButtonOn;
             this.buttonDispAllOn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.buttonDispAllOn_MouseClick);
             // 

@@ -80,6 +80,7 @@ namespace CanEditor.Src.SubForms.RecieveModeForm
             // 
             // eventOutOneFrameControl1
             // 
+            this.eventOutOneFrameControl1.AutoSize = true;
             this.eventOutOneFrameControl1.Location = new System.Drawing.Point(18, 38);
             this.eventOutOneFrameControl1.Name = "eventOutOneFrameControl1";
             this.eventOutOneFrameControl1.Size = new System.Drawing.Size(439, 369);
