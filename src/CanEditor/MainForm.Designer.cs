@@ -197,7 +197,7 @@ namespace CanEditor
             | System.Windows.Forms.AnchorStyles.Right)));
             this.InfoLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(130)))), ((int)(((byte)(213)))));
             this.InfoLabel.Font = new System.Drawing.Font(MainForm.g_StandardFont, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.InfoLabel.ForeColor = System.Drawing.Color.Transparent;
+            this.InfoLabel.ForeColor = System.Drawing.Color.White;
             this.InfoLabel.Location = new System.Drawing.Point(0, 0);
             this.InfoLabel.Name = "InfoLabel";
             this.InfoLabel.Size = new System.Drawing.Size(317, 45);

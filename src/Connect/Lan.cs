@@ -103,7 +103,8 @@ namespace CanEditor.Src.Connect
             {
                 this.m_TcpSck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 var connectAsyncResult = this.m_TcpSck.BeginConnect(ip, port, null, null);
-                if (connectAsyncResult.AsyncWaitHandle.WaitOne(2000, true) == false)
+                // A refused connection also ends the wait, so Connected tells whether it succeeded.
+                if (connectAsyncResult.AsyncWaitHandle.WaitOne(2000, true) == false || this.m_TcpSck.Connected == false)
                 {
                     return false;
                 }

@@ -369,10 +369,9 @@ namespace CanEditor.Src.Controls
                     var chStore = input.GetStore(i);
                     dataGrid1.Rows[i].Cells[0].Value = chStore;
 
-                    // Column 1 gets a new button cell on every update, so any earlier value in it
-                    // is discarded.
-                    var cell = new DataGridViewButtonCell();
-                    dataGrid1[1, i] = cell;
+                    // Column 1 shows each cell's own value (its number or empty), not the column
+                    // text. (Assigning a new cell through the indexer inserts it under Mono.)
+                    ((DataGridViewButtonCell)dataGrid1[1, i]).UseColumnTextForButtonValue = false;
                     if (chStore)
                     {
                         if (IsPw4001(Name))

@@ -18,6 +18,7 @@ namespace CanEditor.Src.SubForms
             this.label5 = new System.Windows.Forms.Label();
             this.titleLabel = new System.Windows.Forms.Label();
             this.versionLabel = new System.Windows.Forms.Label();
+            this.OkBtn = new CanEditor.Src.CustomTool.BlueTileCutom();
             this.SuspendLayout();
             // 
             // label5
@@ -51,11 +52,29 @@ namespace CanEditor.Src.SubForms
             this.versionLabel.TabIndex = 2;
             this.versionLabel.Text = "Ver.";
             // 
+            // OkBtn
+            // 
+            this.OkBtn.ActiveControl = null;
+            this.OkBtn.BackColor = System.Drawing.Color.FromArgb(74, 130, 213);
+            this.OkBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.OkBtn.ForeColor = System.Drawing.Color.White;
+            this.OkBtn.Location = new System.Drawing.Point(154, 100);
+            this.OkBtn.Name = "OkBtn";
+            this.OkBtn.Size = new System.Drawing.Size(92, 40);
+            this.OkBtn.TabIndex = 3;
+            this.OkBtn.Tag = "Ok";
+            this.OkBtn.Text = "blueTileCutom1";
+            this.OkBtn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.OkBtn.UseCustomBackColor = true;
+            this.OkBtn.UseSelectable = true;
+            // 
             // HelpForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(400, 120);
+            this.CancelButton = this.OkBtn;
+            this.ClientSize = new System.Drawing.Size(400, 160);
+            this.Controls.Add(this.OkBtn);
             this.Controls.Add(this.versionLabel);
             this.Controls.Add(this.titleLabel);
             this.Controls.Add(this.label5);
@@ -71,5 +90,6 @@ namespace CanEditor.Src.SubForms
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label titleLabel;
         private System.Windows.Forms.Label versionLabel;
+        private CanEditor.Src.CustomTool.BlueTileCutom OkBtn;
     }
 }

@@ -239,9 +239,9 @@ namespace CanEditor.Src.SubForms.DIAG
         }
 
         /// <summary>
-        /// One ISO 15765-2 single frame, bytes in send order from the low byte of Data1: the
-        /// number of following bytes, then service 01h with the PID (OBD II: 02 01 PID) or
-        /// service 22h with the DID high and low byte (OBD on UDS: 03 22 DID).
+        /// The request, bytes in send order from the low byte of Data1: service 01h with the PID
+        /// (OBD II) or service 22h with the DID high and low byte (OBD on UDS). Under ISO 15765-2
+        /// the instrument adds the PCI byte itself.
         /// </summary>
         private void SetRequestFrame(ConfigCanEvent frames, ConfigCanDIAG diag, int no, int frame)
         {
@@ -250,13 +250,13 @@ namespace CanEditor.Src.SubForms.DIAG
             byte len;
             if (GetMeasType() == ConfigCanDIAG.DiagMeasType.J1979_2)
             {
-                data = 0x03UL | (0x22UL << 8) | ((pid >> 8) << 16) | ((pid & 0xFF) << 24);
-                len = 4;
+                data = 0x22UL | ((pid >> 8) << 8) | ((pid & 0xFF) << 16);
+                len = 3;
             }
             else
             {
-                data = 0x02UL | (0x01UL << 8) | (pid << 16);
-                len = 3;
+                data = 0x01UL | (pid << 8);
+                len = 2;
             }
 
             frames.SetEnable(frame, OnOff.On);

@@ -806,7 +806,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.comboBoxFilter.Size = new System.Drawing.Size(172, 25);
             this.comboBoxFilter.TabIndex = 100;
             this.comboBoxFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxFilter_SelectedIndexChanged);
-            this.comboBoxFilter.TextChanged += new System.EventHandler(this.comboBoxFilter_TextChanged);
+            this.comboBoxFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxFilter_TextChanged);
             // 
             // label2
             // 
@@ -850,7 +850,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.comboBoxItemMain.Size = new System.Drawing.Size(94, 25);
             this.comboBoxItemMain.TabIndex = 101;
             this.comboBoxItemMain.SelectedIndexChanged += new System.EventHandler(this.comboBoxItemMain_SelectedIndexChanged);
-            this.comboBoxItemMain.TextChanged += new System.EventHandler(this.comboBoxItemMain_TextChanged);
+            this.comboBoxItemMain.SelectedIndexChanged += new System.EventHandler(this.comboBoxItemMain_TextChanged);
             // 
             // label9
             // 
@@ -873,7 +873,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.comboBoxItemSub.Name = "comboBoxItemSub";
             this.comboBoxItemSub.Size = new System.Drawing.Size(73, 25);
             this.comboBoxItemSub.TabIndex = 102;
-            this.comboBoxItemSub.TextChanged += new System.EventHandler(this.comboBoxItemSub_TextChanged);
+            this.comboBoxItemSub.SelectedIndexChanged += new System.EventHandler(this.comboBoxItemSub_TextChanged);
             // 
             // label10
             // 
