@@ -357,7 +357,9 @@ namespace CanEditor
                 // Return before the final UpdateItems, because the application is exiting with the
                 // restart flag set.
                 Program.restarting = true;
-                Application.Exit();
+                // Closing the main window ends Application.Run and raises FormClosed (which saves
+                // the ini with the new language); under Mono, Application.Exit skips FormClosed.
+                Close();
                 return;
             }
             UpdateItems();
@@ -437,11 +439,14 @@ namespace CanEditor
 
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    // The selected index is cast to ELoadItem without checking that it is a
-                    // defined member.
+                    // getSelectType gives the ELoadItem flags of the choice.
                     LoadConfig.ELoadItem loadItem = (LoadConfig.ELoadItem)Enum.ToObject(typeof(LoadConfig.ELoadItem), dlg.getSelectType());
                     unitTabControl2.preLoad();  // アナログ、ロジック等の入出力の読み込みを行う前に初期化する。
+                    // The file's language is not applied, as at startup (ExecLoadConfigStartup):
+                    // the UI language changes only through the settings and a restart.
+                    ConfigBase.ELanguage lang = GetConfP().GetBaseP().GetLanguage();
                     FileIo.EFileErr efileErr = loadConfig.ExecLoadConfig(filePath, loadItem);
+                    GetConfP().GetBaseP().SetLanguage(lang);
                     if (FileIo.EFileErr.NONE == efileErr)
                     {
                         ShowInfoLabel(StrTblIDErr.ReadSuccess);

@@ -44,6 +44,7 @@ namespace CanEditor.Src.SubForms
             // 
             // sortControl1
             // 
+            this.sortControl1.AutoSize = true;
             this.sortControl1.Location = new System.Drawing.Point(20, 40);
             this.sortControl1.Name = "sortControl1";
             this.sortControl1.Size = new System.Drawing.Size(431, 139);

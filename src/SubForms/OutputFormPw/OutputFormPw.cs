@@ -81,9 +81,8 @@ namespace CanEditor.Src.SubForms.OutputFormPw
         }
 
         /// <summary>
-        /// Shows the numbers of messages and signals; returns true when either is over its maximum
-        /// (signals: GetSigMax of the interval; messages: the IDs from the start ID up to the
-        /// largest ID of the format).
+        /// Shows the numbers of messages and signals; returns true when the signals are over
+        /// GetSigMax of the interval (IDs past the largest of the format wrap in WriteSettings).
         /// </summary>
         private bool UpdatePreview()
         {
@@ -94,23 +93,8 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             int sigMax = (comboBoxSendInterval.SelectedIndex < 0) ? 0 : GetSigMax((int)m_IntervalList[comboBoxSendInterval.SelectedIndex]);
             labelMessageNum.Text = msgNum.ToString();
             labelSignalNum.Text = sigNum.ToString() + " / " + sigMax.ToString();
-
-            string over = "";
-            uint startId = 0u;
-            if (startIDBox.BackColor == m_BackColor && StrParse.ToNum(LibControl.GetHexStr(startIDBox.Text), ref startId, NumberStyles.HexNumber))
-            {
-                uint idMax = ConfigCan.GetIdMax((ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex);
-                if (idMax - startId + 1 < (uint)msgNum)
-                {
-                    over = StrLib.GetStr(StrTblID.SendItemOverMsg) + "\n";
-                }
-            }
-            if (sigMax < sigNum)
-            {
-                over += StrLib.GetStr(StrTblID.SendItemOverSig);
-            }
-            labelOver.Text = over;
-            return over != "";
+            labelOver.Text = (sigMax < sigNum) ? StrLib.GetStr(StrTblID.SendItemOverSig) : "";
+            return sigMax < sigNum;
         }
 
         /// <summary>
@@ -200,7 +184,6 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             {
                 labelIDRange.Text = StrLib.GetStr((comboBoxFormat.SelectedIndex == 0) ? StrTblID.IdRangeStandard : StrTblID.IdRangeExtended);
             }
-            UpdatePreview();
         }
 
         private void comboBoxFormat_SelectedIndexChanged(object sender, EventArgs e)

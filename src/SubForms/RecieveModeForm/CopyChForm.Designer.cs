@@ -44,6 +44,7 @@ namespace CanEditor.Src.SubForms.RecieveModeForm
             // 
             // copyChControl1
             // 
+            this.copyChControl1.AutoSize = true;
             this.copyChControl1.Location = new System.Drawing.Point(20, 40);
             this.copyChControl1.Name = "copyChControl1";
             this.copyChControl1.Size = new System.Drawing.Size(665, 306);
