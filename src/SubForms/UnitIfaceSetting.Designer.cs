@@ -278,6 +278,7 @@ namespace CanEditor.Src.SubForms
             this.MinimizeBox = false;
             this.Name = "UnitIfaceSetting";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPoint)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownDPoint)).EndInit();
             this.ResumeLayout(false);

@@ -136,8 +136,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // 
             // EventOutOneFrameDataControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.textBoxData1);
             this.Controls.Add(this.textBoxData2);
             this.Controls.Add(this.textBoxData3);

@@ -230,14 +230,13 @@ namespace CanEditor.Src.Controls.ReciveMode
         /// </summary>
         private void UpdateItem()
         {
-            // Button cells are replaced and numbered 1 to N on each call, so the labels follow the
-            // current row count after rebinding or a visibility change.
+            // Button cells are numbered 1 to N on each call, so the labels follow the current row
+            // count after rebinding or a visibility change. Each cell shows its own value, not the
+            // column text. (Assigning a new cell through the indexer inserts it under Mono.)
             int tmp_row_count = dataGrid1.Rows.Count;
             for (int i = 0; i < tmp_row_count; i++)
             {
-                //--- Create cell. ---
-                DataGridViewButtonCell button = new DataGridViewButtonCell();
-                dataGrid1[(int)ItemID.Edit, i] = button;
+                ((DataGridViewButtonCell)dataGrid1[(int)ItemID.Edit, i]).UseColumnTextForButtonValue = false;
                 dataGrid1[(int)ItemID.Edit, i].Value = (i + 1).ToString();
             }
         }
@@ -378,7 +377,14 @@ namespace CanEditor.Src.Controls.ReciveMode
                     //-CheckBox Enable/Disable-
                     //----------------------------
                     LgDt.OnOff onoff = MainForm.GetConfP().GetCanP().GetCanEvent().GetEnable(e.RowIndex);
-                    (sender as System.Windows.Forms.DataGridView).Rows[e.RowIndex].Cells[e.ColumnIndex].Value = onoff;
+                    // Stored as bool, which every runtime draws as a tick, and only when it changed:
+                    // writing the value repaints the cell, which formats it again.
+                    DataGridViewCell cell = (sender as System.Windows.Forms.DataGridView).Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    bool isOn = (onoff == LgDt.OnOff.On);
+                    if (!isOn.Equals(cell.Value))
+                    {
+                        cell.Value = isOn;
+                    }
                     break;
 
                 case ItemID.Type:
