@@ -28,19 +28,25 @@ namespace CanEditor.Tests
             using (MainForm main = NewMain(false))
             using (Watchdog())
             {
+                // Nothing answers yet: Manual finds no instrument and registers nothing.
                 string manualWarning = null;
                 TestUtil.OnDialog<SearchForm>(dlg =>
                 {
-                    var grid = TestUtil.Field<DataGridView>(dlg, "searchGrid");
-                    // Nothing answers yet: Manual finds no instrument and the dialog stays.
-                    WaitFor(() => grid.DataSource != null);
+                    WaitFor(() => TestUtil.Field<DataGridView>(dlg, "searchGrid").DataSource != null);
                     TestUtil.Field<TextBox>(dlg, "ipTextBox").Text = "127.0.0.1";
                     TestUtil.Field<TextBox>(dlg, "lanPortTextBox").Text = Port.ToString();
                     TestUtil.OnDialog<WarningDialog>(w => { manualWarning = TestUtil.Field<Label>(w, "messageLabel").Text; w.Close(); });
                     TestUtil.Click(dlg, "manualBtn");
+                    dlg.Close();
+                });
+                TestUtil.Click(main, "SearchTile");
+                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ConnectFail), manualWarning);
+                Assert.Equal(StrLib.GetStr(StrTblID.UnRegist), TestUtil.Field<Label>(main, "labelLogger1").Text);
 
-                    StartInstrument();
-                    TestUtil.Click(dlg, "researchBtn");
+                StartInstrument();
+                TestUtil.OnDialog<SearchForm>(dlg =>
+                {
+                    var grid = TestUtil.Field<DataGridView>(dlg, "searchGrid");
                     WaitFor(() => grid.DataSource != null);
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells["LanPort"].Value, (ushort)Port));
                     if (row == null)
@@ -53,8 +59,6 @@ namespace CanEditor.Tests
                     TestUtil.Click(dlg, "registBtn");
                 });
                 TestUtil.Click(main, "SearchTile");
-
-                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ConnectFail), manualWarning);
                 Assert.Equal("PW4001", TestUtil.Field<Label>(main, "labelLogger1").Text);
                 Assert.Equal("S/N:100000001", TestUtil.Field<Label>(main, "labelSerial1").Text);
                 Assert.Equal("LAN (" + StrLib.GetStr(StrTblID.Port) + ":" + Port + ")", TestUtil.Field<Label>(main, "labelInterface1").Text);
@@ -136,7 +140,7 @@ namespace CanEditor.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            m_Instrument.StandardOutput.ReadLine();
+            Assert.NotNull(m_Instrument.StandardOutput.ReadLine()); // null: it ended, e.g. the port is taken
         }
 
         private void StopInstrument()
@@ -165,7 +169,7 @@ namespace CanEditor.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 30000 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToArray())
                 {
                     f.Close();
                 }
