@@ -44,6 +44,7 @@ namespace CanEditor.Src.Controls
         {
             inputListControlPW.UpdateItem();
             unitIfView1.UpdateItem();
+            eventOutFrameControlPW.UpdateTable();
             // PW mode is set before UpdateItem so the list is built for PW.
             outputListControlPW.SetIsPw(true);
             outputListControlPW.UpdateItem();

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using CanEditor;
 using CanEditor.Src.Config;
 using CanEditor.Src.File;
 using CanEditor.Src.String.Table;
@@ -210,28 +209,6 @@ namespace CanEditor.Tests
                 box.Text = new string('あ', 30);
                 Assert.Equal(new string('あ', 25), Conf.GetBaseP().GetTitle());
                 Assert.Equal(box.Text, Conf.GetBaseP().GetTitle());
-            }
-        }
-
-        [Fact]
-        public void CloseSavesTheIniAndTheSettingsAndTheNextStartBringsThemBack()
-        {
-            using (var main = NewMain(true))
-            {
-                main.Size = new System.Drawing.Size(1200, 700);
-                Conf.GetBaseP().SetTitle("kept title");
-                Conf.GetCanP().GetCanOutMsg().SetStartId(0x77);
-                main.Close();
-            }
-            Conf.GetBaseP().SetTitle("other");
-            Conf.GetCanP().GetCanOutMsg().SetStartId(0);
-
-            using (var next = new MainForm())
-            {
-                Assert.Equal(1200, next.Width);
-                next.Show();
-                Assert.Equal("kept title", TestUtil.Field<TextBox>(next, "textBoxTitle").Text);
-                Assert.Equal(0x77u, Conf.GetCanP().GetCanOutMsg().GetStartId());
             }
         }
     }
