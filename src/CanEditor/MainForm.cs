@@ -442,11 +442,7 @@ namespace CanEditor
                     // getSelectType gives the ELoadItem flags of the choice.
                     LoadConfig.ELoadItem loadItem = (LoadConfig.ELoadItem)Enum.ToObject(typeof(LoadConfig.ELoadItem), dlg.getSelectType());
                     unitTabControl2.preLoad();  // アナログ、ロジック等の入出力の読み込みを行う前に初期化する。
-                    // The file's language is not applied, as at startup (ExecLoadConfigStartup):
-                    // the UI language changes only through the settings and a restart.
-                    ConfigBase.ELanguage lang = GetConfP().GetBaseP().GetLanguage();
                     FileIo.EFileErr efileErr = loadConfig.ExecLoadConfig(filePath, loadItem);
-                    GetConfP().GetBaseP().SetLanguage(lang);
                     if (FileIo.EFileErr.NONE == efileErr)
                     {
                         ShowInfoLabel(StrTblIDErr.ReadSuccess);
