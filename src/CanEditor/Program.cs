@@ -8,7 +8,7 @@ namespace CanEditor
     static class Program
     {
         /// <summary>
-        /// Set by the settings dialog before Application.Exit to open the main window again.
+        /// Set by MainForm.Settings_Click before it closes the main window, to open it again.
         /// </summary>
         public static bool restarting = false;
 

@@ -338,7 +338,7 @@ namespace CanEditor.Src.Config
         private static uint CalcId(LgDtPW4001.FormatCAN_ fmt, LgDtPW4001.ModeCAN_ mode, uint startId, int count)
         {
             int sendItemNumInID = (byte)mode == 0 ? 2 : 16;
-            uint max = (fmt == LgDtPW4001.FormatCAN_.Standard) ? 2047u : 536870911u;
+            uint max = ConfigCan.GetIdMax((ConfigCan.FrameFormat)fmt);
             uint id = startId + (uint)(count / sendItemNumInID);
             while (max < id)
             {

@@ -18,7 +18,7 @@ namespace CanEditor.Src.File
             if (m_FileTop + kCommonHeadSize <= m_FileData.Length)
             {
                 Memory.Copy((IntPtr)pFileHeader, m_FileData, (int)m_FileTop, kCommonHeadSize);
-                int.TryParse(StrParse.BinToStr((IntPtr)pFileHeader->m_SectionNum, 4, "ASCII"), out num);
+                StrParse.ToNum(StrParse.BinToStr((IntPtr)pFileHeader->m_SectionNum, 4, "ASCII"), ref num, NumberStyles.Integer);
             }
             return num;
         }
@@ -33,9 +33,9 @@ namespace CanEditor.Src.File
             uint total = 0;
             for (int i = 0; i < num && i < FormFileHeader.kMaxSection; i++)
             {
-                uint ofs, size;
-                uint.TryParse(StrParse.BinToStr((IntPtr)pTbl[i].m_Ofs, 16, "ASCII"), NumberStyles.HexNumber, null, out ofs);
-                uint.TryParse(StrParse.BinToStr((IntPtr)pTbl[i].m_Size, 16, "ASCII"), NumberStyles.HexNumber, null, out size);
+                uint ofs = 0, size = 0;
+                StrParse.ToNum(StrParse.BinToStr((IntPtr)pTbl[i].m_Ofs, 16, "ASCII"), ref ofs, NumberStyles.HexNumber);
+                StrParse.ToNum(StrParse.BinToStr((IntPtr)pTbl[i].m_Size, 16, "ASCII"), ref size, NumberStyles.HexNumber);
 
                 m_CheckList.Add(new CheckFileInfo(AnalySectionType(pTbl[i].m_Id), fileTop + ofs, size));
                 total += size;

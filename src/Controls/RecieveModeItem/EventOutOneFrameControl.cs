@@ -64,7 +64,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 labelDlc.Text = StrLib.GetStr(StrTblID.Dlc);
             }
             // Each item's index equals its value, so SelectedIndex serves directly as the DLC or
-            // data length. The range is 0 to 8 for the High interface, 0 to 15 for other
+            // data length. The range is 0 to 8 for the CAN interface, 0 to 15 for other
             // interfaces and 0 to 41 under ISO.
             for (int i = 0; i < nMaxDlc; i++)
             {
@@ -233,7 +233,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 //         ここで上限チェックを行う
                 int nLimitDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.LgDtPW4001.ModeCAN_.CAN) ?
                     8 : 15;
-                // For the High interface the list holds only 0 to 8, so a larger stored DLC is cut
+                // For the CAN interface the list holds only 0 to 8, so a larger stored DLC is cut
                 // to 8 to stay a valid index.
                 if (nLimitDlc < nDlc)
                 {
