@@ -4,6 +4,7 @@ using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;
 using static CanEditor.Src.Config.LgDt;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -104,16 +105,21 @@ namespace CanEditor.Src.Config
 
     /// <summary>
     /// Deletes the rows whose first grid cell is selected, then pads the table back to maxNum
-    /// default rows. The loop walks backward so deletions cannot shift the indices still to be
-    /// visited. Grid row i is assumed to be table row i.
+    /// default rows. The selection is read before the first deletion (under Mono, deleting the
+    /// current row moves the current cell, and the other rows lose their selection), from the
+    /// bottom up, so deletions cannot shift the indices still to be deleted. Grid row i is
+    /// assumed to be table row i.
     /// </summary>
     public void DelateDtUpdate(ref CustomGrid grid, int maxNum)
     {
+      List<int> selected = new List<int>();
       for (int index = grid.Rows.Count - 1; index >= 0; --index)
       {
         if (((DataGridViewCheckBoxCell) grid[0, index]).Selected)
-          this.m_InputTbl.Rows[index].Delete();
+          selected.Add(index);
       }
+      foreach (int index in selected)
+        this.m_InputTbl.Rows[index].Delete();
       // Delete only marks rows. AcceptChanges removes them, so Rows.Count below reflects the
       // deletions.
       this.m_InputTbl.AcceptChanges();

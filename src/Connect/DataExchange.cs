@@ -35,15 +35,10 @@ namespace CanEditor.Src.Connect
         }
         public static void SetProgress(int i)
         {
-            // Capped at 99 so that only SetProgressMax reports completion. An empty file gives 0 of
-            // 0 bytes (NaN), which casts to a negative value, so the floor is 0.
+            // Capped at 99 so that only SetProgressMax reports completion.
             if (i > 99)
             {
                 i = 99;
-            }
-            else if (i < 0)
-            {
-                i = 0;
             }
             s_Progress = i;
         }

@@ -6,6 +6,8 @@
 //   --port  TCP port (default 3390)
 //   --file  the settings file it holds: read at start when it exists, written on every send
 //   --busy  answer the integration state as running, so receive and send are refused
+// Without --file, or while its file does not exist yet, it holds Default.ces (beside Instrument.exe):
+// a settings file saved by the editor with its default settings.
 using System;
 using System.IO;
 using System.Net;
@@ -26,7 +28,7 @@ namespace Instrument
         private static int s_Port = 3390;
         private static string s_Path = null;
         private static bool s_Busy = false;
-        private static byte[] s_File = new byte[0];
+        private static byte[] s_File;
         private static readonly object s_Lock = new object();
 
         private static void Main(string[] args)
@@ -41,10 +43,8 @@ namespace Instrument
                     default: Console.Error.WriteLine("unknown option " + args[i]); return;
                 }
             }
-            if (s_Path != null && File.Exists(s_Path))
-            {
-                s_File = File.ReadAllBytes(s_Path);
-            }
+            s_File = File.ReadAllBytes((s_Path != null && File.Exists(s_Path)) ? s_Path :
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Default.ces"));
 
             new Thread(AnswerSearch) { IsBackground = true }.Start();
 

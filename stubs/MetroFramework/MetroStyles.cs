@@ -1,11 +1,11 @@
 // Stand-in for the Metro UI control library (not served by any registry here):
-// only the enums the editor names.
+// only the enum members the editor and this stand-in use.
 namespace MetroFramework {
-    public enum MetroThemeStyle { Default, Light, Dark }
+    public enum MetroThemeStyle { Default, Dark }
 
-    public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green }
+    public enum MetroColorStyle { Default }
 }
 
 namespace MetroFramework.Forms {
-    public enum MetroFormShadowType { None, Flat, DropShadow, SystemShadow, AeroShadow, Default }
+    public enum MetroFormShadowType { None }
 }

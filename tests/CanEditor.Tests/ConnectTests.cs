@@ -86,7 +86,7 @@ namespace CanEditor.Tests
         }
 
         [Fact]
-        public void ReceiveReportsAStoppedBusyOrEmptyInstrumentAndLoadsNothing()
+        public void ReceiveReportsAStoppedOrBusyInstrumentAndLoadsNothing()
         {
             using (MainForm main = NewMain(true))
             using (Watchdog())
@@ -95,9 +95,6 @@ namespace CanEditor.Tests
                 Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ConnectFail), ReceiveWarning(main));
                 StartInstrument("--busy");
                 Assert.Equal(StrLib.GetStrErr(StrTblIDErr.BusyLR8450), ReceiveWarning(main));
-                // A stand-in holding no file sends an empty one, which is no settings file.
-                StartInstrument();
-                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.AnyErr), ReceiveWarning(main));
                 Assert.Equal("Kept", MainForm.GetConfP().GetBaseP().GetTitle());
             }
         }

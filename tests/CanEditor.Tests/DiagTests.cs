@@ -70,6 +70,8 @@ namespace CanEditor.Tests
         public void ApplyWritesTheRequestFrameAndTheAnswerSignalAndTurnsIsoOn()
         {
             MainForm.GetConfP().ResetConfigCan();
+            Can().GetCanEvent().SetEnable(4, OnOff.On);
+            Can().GetCanInput().SetEnable(5, OnOff.On);
             var seen = new List<string>();
             using (var dlg = new DiagMainForm())
             {
@@ -88,6 +90,7 @@ namespace CanEditor.Tests
             Assert.Equal(0x42F422UL, frames.GetData(0, 0));
             Assert.Equal(ConfigCanEvent.ETiming.Rt50ms, frames.GetTiming(0));
             Assert.Equal(OnOff.Off, frames.GetEnable(1));
+            Assert.Equal(OnOff.Off, frames.GetEnable(4));
 
             ConfigCanInput input = Can().GetCanInput();
             Assert.Equal(OnOff.On, input.GetEnable(0));
@@ -99,6 +102,7 @@ namespace CanEditor.Tests
             Assert.Equal(0.001, input.GetRatio(0));
             Assert.Equal((LgDtPW4001.InputItemCAN_)0, input.GetDiagReqNo(0));
             Assert.Equal(OnOff.Off, input.GetEnable(1));
+            Assert.Equal(OnOff.Off, input.GetEnable(5));
             Assert.True(Can().GetCanPort().GetISO());
         }
 

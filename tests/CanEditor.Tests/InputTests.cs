@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.Controls;
@@ -122,19 +123,22 @@ namespace CanEditor.Tests
         [Fact]
         public void DeleteRemovesTheSelectedRowsOrAll()
         {
-            Slots("A", "B", "C");
+            Slots("A", "B", "C", "D");
             using (var host = new Form())
             {
                 var list = ShowList(host);
                 var grid = TestUtil.Field<DataGridView>(list, "dataGrid1");
+                // As a click on row 1 and a Shift+click on row 2 leave it: row 2 is the current row.
+                grid.CurrentCell = grid.Rows[2].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
+                grid.Rows[2].Selected = true;
 
                 Delete(list, "radioSelected", "CancelBtn");
                 Assert.Equal("B", Input().GetSigName(1));
 
                 Delete(list, "radioSelected", "OkBtn");
-                Assert.Equal(new[] { "A", "C", "" }, new[] { Input().GetSigName(0), Input().GetSigName(1), Input().GetSigName(2) });
+                Assert.Equal(new[] { "A", "D", "" }, new[] { Input().GetSigName(0), Input().GetSigName(1), Input().GetSigName(2) });
                 Assert.Equal(20, Input().GetTbl().Rows.Count);
                 Assert.Equal(LgDt.OnOff.Off, Input().GetEnable(2));
 

@@ -175,9 +175,9 @@ namespace CanEditor.Src.SubForms.DIAG
         }
 
         /// <summary>
-        /// Writes the common settings and enable boxes to ConfigCanDIAG, then for the checked
-        /// requests the request frames into ConfigCanEvent and the answer signals into
-        /// ConfigCanInput, both from slot 0 on, and turns ISO 15765-2 on. Returns false, writing
+        /// Writes the common settings and enable boxes to ConfigCanDIAG, then resets ConfigCanEvent
+        /// and ConfigCanInput and writes into them, from slot 0 on, the request frames and answer
+        /// signals of the checked requests, and turns ISO 15765-2 on. Returns false, writing
         /// nothing, when one PID is asked with different numbers of response bytes.
         /// </summary>
         public bool Apply()
@@ -198,6 +198,9 @@ namespace CanEditor.Src.SubForms.DIAG
                 }
             }
 
+            // The input and frame settings are replaced, as the notice before Apply says.
+            can.GetCanInput().ConfigReset();
+            can.GetCanEvent().ConfigReset();
             diag.SetMeasType(GetMeasType());
             diag.SetInterval((ConfigCanDIAG.EInterval)comboBoxInterval.SelectedIndex);
             for (int i = 0; i < kRowNum; i++)

@@ -142,8 +142,8 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			this.no = no;
 			m_IntervalList.Clear();
 			label1Edit.Text = StrLib.GetStr(StrTblID.Edit) + " " + StrLib.GetStr(StrTblID.NumberTitle) + this.no.ToString();
-            // The combos are filled first, because ReadSettings selects indices in them and reads
-            // m_IntervalList[0].
+            // The combos are filled first, because ReadSettings selects indices in them and looks
+            // up the stored interval in m_IntervalList.
             SetComboBoxItem();
 			ReadSettings();
 		}
