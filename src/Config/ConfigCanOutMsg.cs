@@ -326,20 +326,27 @@ namespace CanEditor.Src.Config
         /// <summary>
         /// Output and not OFF
         /// </summary>
-        private bool IsSent(int pos)
+        internal bool IsSent(int pos)
         {
             return GetOutput(pos) && GetCalcItem(pos, true) != CalcItemType.OFF;
         }
 
         /// <summary>
-        /// ID of the count-th sent item: 2 items share an ID on CAN, 16 on the FD modes; an ID past
+        /// Items sharing one ID: 2 on CAN, 16 on the FD modes (as OutputItemAll.WriteSettings)
+        /// </summary>
+        public static int GetSendItemNumInID(LgDtPW4001.ModeCAN_ mode)
+        {
+            return (byte)mode == 0 ? 2 : 16;
+        }
+
+        /// <summary>
+        /// ID of the count-th sent item (GetSendItemNumInID items share an ID); an ID past
         /// the largest of the format wraps (2048 -> 1), as in OutputItemAll.WriteSettings.
         /// </summary>
         private static uint CalcId(LgDtPW4001.FormatCAN_ fmt, LgDtPW4001.ModeCAN_ mode, uint startId, int count)
         {
-            int sendItemNumInID = (byte)mode == 0 ? 2 : 16;
             uint max = ConfigCan.GetIdMax((ConfigCan.FrameFormat)fmt);
-            uint id = startId + (uint)(count / sendItemNumInID);
+            uint id = startId + (uint)(count / GetSendItemNumInID(mode));
             while (max < id)
             {
                 id = id - max;
@@ -519,7 +526,7 @@ namespace CanEditor.Src.Config
 
         public static string GetFormatStr(LgDtPW4001.FormatCAN_ format)
         {
-            return (format == LgDtPW4001.FormatCAN_.Standard) ? StrLib.GetStr(StrTblID.ChFormatNormal) : StrLib.GetStr(StrTblID.ChFormatExtended);
+            return ConfigCanInput.GetFormatStr((ConfigCan.FrameFormat)format);
         }
 
         public static string GetIntervalStr(LgDtPW4001.IntervalCAN_ interval)
@@ -549,7 +556,7 @@ namespace CanEditor.Src.Config
 
         public static string GetEndianStr(LgDtPW4001.ByteOrderCAN_ endian)
         {
-            return (endian == LgDtPW4001.ByteOrderCAN_.Little) ? StrLib.GetStr(StrTblID.Intel) : StrLib.GetStr(StrTblID.Motorola);
+            return ConfigCanInput.GetEndianStr((ConfigCanInput.EEndianType)endian);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace CanEditor.Src.File
             Dictionary<uint, List<int>> items = new Dictionary<uint, List<int>>();
             for (int i = 0; i < LgDtPW4001.kMaxNumCanMeasOutputEdit; i++)
             {
-                if (ConfigCanOutMsg.CalcItemType.OFF == outMsg.GetCalcItem(i, true) || false == outMsg.GetOutput(i))
+                if (false == outMsg.IsSent(i))
                 {
                     continue;
                 }

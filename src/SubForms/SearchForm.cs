@@ -1,10 +1,10 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 
 using CanEditor.Src.Config;
 using CanEditor.Src.Connect;
+using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;
 
 namespace CanEditor.Src.SubForms
@@ -81,11 +81,11 @@ namespace CanEditor.Src.SubForms
         private void manualBtn_Click(object sender, EventArgs e)
         {
             ConfigBase confBase = MainForm.GetConfP().GetBaseP();
-            UInt16 port;
+            UInt16 port = 0;
             if (lanRadio.Checked)
             {
                 // The LAN port range is the one the correctID hint shows.
-                if (!UInt16.TryParse(lanPortTextBox.Text, NumberStyles.None, null, out port) || port < 1020)
+                if (!StrParse.ToNum(lanPortTextBox.Text, ref port) || port < 1020)
                 {
                     new WarningDialog(StrTblIDErr.InvalidPortNum).ShowDialog(this);
                     return;
@@ -94,7 +94,7 @@ namespace CanEditor.Src.SubForms
             }
             else
             {
-                if (!UInt16.TryParse(usbPortTextBox.Text, NumberStyles.None, null, out port))
+                if (!StrParse.ToNum(usbPortTextBox.Text, ref port))
                 {
                     new WarningDialog(StrTblIDErr.InvalidPortNum).ShowDialog(this);
                     return;

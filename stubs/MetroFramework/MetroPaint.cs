@@ -5,10 +5,6 @@ using System.Windows.Forms;
 
 namespace MetroFramework.Drawing {
     public static class MetroPaint {
-        public static Color BackColor(MetroThemeStyle theme) {
-            return theme == MetroThemeStyle.Dark ? Color.FromArgb(17, 17, 17) : Color.FromArgb(0, 174, 219);
-        }
-
         public static class BorderColor {
             public static class Button {
                 public static Color Normal(MetroThemeStyle theme) {

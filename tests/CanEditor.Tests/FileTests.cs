@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
@@ -27,19 +26,12 @@ namespace CanEditor.Tests
             return typeof(MainForm).Assembly.GetType("CanEditor.Src." + name, true);
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            Type t = target as Type ?? target.GetType();
-            return t.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
-                .Invoke(target is Type ? null : target, args);
-        }
-
         /// <summary>What the main window's Save does with the chosen path.</summary>
         private static string Save(string name)
         {
             string path = Path.Combine(Dir, name);
             object save = Activator.CreateInstance(AppType("File.SaveConfig"), true);
-            Assert.Equal(FileIo.EFileErr.NoErr, Call(save, "ExecSaveConfig", path, Encoding.ASCII.GetBytes(path)));
+            Assert.Equal(FileIo.EFileErr.NoErr, TestUtil.Call(save, "ExecSaveConfig", path, Encoding.ASCII.GetBytes(path)));
             return path;
         }
 
@@ -47,7 +39,7 @@ namespace CanEditor.Tests
         private static FileIo.EFileErr Open(string path, uint item = 0xFFFFFFFF)
         {
             object load = Activator.CreateInstance(AppType("File.LoadConfig"), true);
-            return (FileIo.EFileErr)Call(load, "ExecLoadConfig", path, Enum.ToObject(AppType("File.LoadConfig+ELoadItem"), item));
+            return (FileIo.EFileErr)TestUtil.Call(load, "ExecLoadConfig", path, Enum.ToObject(AppType("File.LoadConfig+ELoadItem"), item));
         }
 
         private static void Reset()
@@ -197,14 +189,8 @@ namespace CanEditor.Tests
             string path = Save("part.ces");
             ConfigCanInput input = MainForm.GetConfP().GetCanP().GetCanInput();
 
+            // The CAN choice is opened from the main window in MainWindowTests.
             var dlg = new SelectLoadType(path, false);
-            TestUtil.Field<RadioButton>(dlg, "radioCan").Checked = true;
-            MainForm.GetConfP().GetBaseP().SetTitle("Kept");
-            input.SetSigName(0, "Changed");
-            Assert.Equal(FileIo.EFileErr.NoErr, Open(path, dlg.getSelectType()));
-            Assert.Equal("Kept", MainForm.GetConfP().GetBaseP().GetTitle());
-            Assert.Equal("FromFile", input.GetSigName(0));
-
             TestUtil.Field<RadioButton>(dlg, "radioApp").Checked = true;
             MainForm.GetConfP().GetBaseP().SetTitle("Kept");
             input.SetSigName(0, "Changed");
@@ -230,11 +216,11 @@ namespace CanEditor.Tests
             data = (byte[])good.Clone();
             data[0x4000] = (byte)'X';  // CAN_EDITOR section header
             System.IO.File.WriteAllBytes(path, data);
-            Call(crc, "CalcCRC32cFromFile", path, true);
+            TestUtil.Call(crc, "CalcCRC32cFromFile", path, true);
             Assert.Equal(FileIo.EFileErr.DataErr, Open(path));
 
             System.IO.File.WriteAllBytes(path, good.Concat(new byte[512]).ToArray());
-            Call(crc, "CalcCRC32cFromFile", path, true);
+            TestUtil.Call(crc, "CalcCRC32cFromFile", path, true);
             Assert.Equal(FileIo.EFileErr.SizeErr, Open(path));
 
             string txt = Path.ChangeExtension(path, ".txt");
@@ -323,7 +309,7 @@ namespace CanEditor.Tests
             outMsg.SetIdAll(LgDtPW4001.ModeCAN_.CAN, 0x100);
             string path = Path.Combine(Dir, "out.dbc");
 
-            Assert.Equal(FileIo.EFileErr.NoErr, Call(AppType("File.SaveConfig"), "ExecSaveDbc", path));
+            Assert.Equal(FileIo.EFileErr.NoErr, TestUtil.Call(AppType("File.SaveConfig"), "ExecSaveDbc", path));
             string dbc = System.IO.File.ReadAllText(path);
             Assert.Contains("BO_ 256 OUT_100: 8 Vector__XXX", dbc);
             Assert.Contains(" SG_ URMS1 : 0|32@1- (1,0) [0|0] \"V\" Vector__XXX", dbc);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.Controls;
@@ -31,11 +30,6 @@ namespace CanEditor.Tests
             MainForm.GetMainFormP() = null;
         }
 
-        private static void Raise(object target, Type type, string method, EventArgs e)
-        {
-            type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
-        }
-
         /// <summary>Shows the frame tab in host (its Load binds the grid) and returns the grid.</summary>
         private static DataGridView ShowFrameTab(Form host)
         {
@@ -43,12 +37,6 @@ namespace CanEditor.Tests
             host.Controls.Add(tab);
             host.Show();
             return TestUtil.Field<DataGridView>(tab, "dataGrid1");
-        }
-
-        /// <summary>Clicks the grid cell (column 0 = Use box, 1 = No.) as the mouse does.</summary>
-        private static void ClickCell(DataGridView grid, int column, int row)
-        {
-            Raise(grid, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(column, row));
         }
 
         private static T Ctl<T>(EventOneFrameItemForm dlg, string field)
@@ -96,7 +84,7 @@ namespace CanEditor.Tests
                     DataBox(d, 4, 8).Text = "7E";
                     TestUtil.Click(d, "OkBtn");
                 });
-                ClickCell(grid, 1, 2);
+                TestUtil.ClickCell(grid, 1, 2);
                 Assert.Equal(new[] { 16, 15 }, seen);      // FD: DLC 0..15
                 Assert.Equal(ConfigCan.FrameFormat.ExtendedID, Frames.GetFrame(2));
                 Assert.Equal(0x1ABCDEF0u, Frames.GetId(2));
@@ -116,7 +104,7 @@ namespace CanEditor.Tests
                     Ctl<ComboBox>(d, "comboBoxDlc").SelectedIndex = 20;
                     TestUtil.Click(d, "OkBtn");
                 });
-                ClickCell(grid, 1, 2);
+                TestUtil.ClickCell(grid, 1, 2);
                 Assert.Equal(new[] { 42 }, seen);
                 Assert.Equal(20, Frames.GetDataLen(2));
                 Assert.Equal(13, Frames.GetDlc(2));
@@ -159,10 +147,10 @@ namespace CanEditor.Tests
             using (var host = new Form())
             {
                 DataGridView grid = ShowFrameTab(host);
-                ClickCell(grid, 0, 4);
+                TestUtil.ClickCell(grid, 0, 4);
                 Assert.Equal(LgDt.OnOff.On, Frames.GetEnable(4));
                 Assert.Equal(LgDt.OnOff.Off, Frames.GetEnable(3));
-                ClickCell(grid, 0, 4);
+                TestUtil.ClickCell(grid, 0, 4);
                 Assert.Equal(LgDt.OnOff.Off, Frames.GetEnable(4));
             }
         }
@@ -186,7 +174,7 @@ namespace CanEditor.Tests
                 grid.ClearSelection();
                 grid.Rows[3].Selected = true;
                 var menu = TestUtil.Field<ContextMenuStrip>(host.Controls[0], "metroContextMenu1");
-                Raise(menu.Items[0], typeof(ToolStripItem), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                TestUtil.Raise(menu.Items[0], typeof(ToolStripItem), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             }
             for (int i = 0; i < 20; i++)
             {
@@ -205,11 +193,7 @@ namespace CanEditor.Tests
         {
             Reset();
             ConfigCanOutMsg outMsg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
-            for (int i = 0; i < 3; i++)
-            {
-                outMsg.SetCalcItem(i, ConfigCanOutMsg.CalcItemType.URMS1 + (short)i);
-                outMsg.SetOutput(i, true);
-            }
+            TestUtil.SetSlots(outMsg, 3);
             outMsg.SetStartId(0x10);
             outMsg.SetIdAll(Mode.CAN, 0x10);
             using (var host = new Form())

@@ -43,11 +43,6 @@ namespace CanEditor.Tests
             TestUtil.Click(main, tile);
         }
 
-        private static void Confirm(bool yes)
-        {
-            TestUtil.OnDialog<ConfirmForm>(d => TestUtil.Click(d, yes ? "Button1" : "Button2"));
-        }
-
         private static string Info(MainForm main)
         {
             return TestUtil.Field<Label>(main, "InfoLabel").Text;
@@ -60,11 +55,11 @@ namespace CanEditor.Tests
             {
                 Conf.GetCanP().GetCanOutMsg().SetStartId(0x123);
                 Conf.GetBaseP().SetTitle("kept");
-                Confirm(false);
+                TestUtil.Confirm(false);
                 TestUtil.Click(main, "NewTile");
                 Assert.Equal(0x123u, Conf.GetCanP().GetCanOutMsg().GetStartId());
 
-                Confirm(true);
+                TestUtil.Confirm(true);
                 TestUtil.Click(main, "NewTile");
                 Assert.Equal(0u, Conf.GetCanP().GetCanOutMsg().GetStartId());
                 Assert.Equal("kept", Conf.GetBaseP().GetTitle());
@@ -109,11 +104,7 @@ namespace CanEditor.Tests
             {
                 // 17 signals every 1 ms, where GetSigMax allows 16.
                 ConfigCanOutMsg outMsg = Conf.GetCanP().GetCanOutMsg();
-                for (int i = 0; i < 17; i++)
-                {
-                    outMsg.SetCalcItem(i, ConfigCanOutMsg.CalcItemType.URMS1 + (short)i);
-                    outMsg.SetOutput(i, true);
-                }
+                TestUtil.SetSlots(outMsg, 17);
                 outMsg.SetInterval(LgDtPW4001.IntervalCAN_.Int1ms);
                 Conf.GetPw4001P().SetIntvl(ConfigPw4001Base.EInterval.T_1ms);
                 main.UpdateItems();
@@ -144,7 +135,7 @@ namespace CanEditor.Tests
                     TestUtil.OnDialog<SettingForm>(d =>
                     {
                         TestUtil.Field<ComboBox>(d, "languageComboBox").SelectedIndex = (int)ConfigBase.ELanguage.Japanese;
-                        Confirm(true);
+                        TestUtil.Confirm(true);
                         TestUtil.Click(d, "OkBtn");
                     });
                     TestUtil.Click(main, "SetingTile");
@@ -171,7 +162,7 @@ namespace CanEditor.Tests
                 Conf.GetBaseP().SetTitle("gone");
                 TestUtil.OnDialog<SettingForm>(d =>
                 {
-                    Confirm(true);
+                    TestUtil.Confirm(true);
                     TestUtil.Click(d, "IniBtn");
                 });
                 TestUtil.Click(main, "SetingTile");

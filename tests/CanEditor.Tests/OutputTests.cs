@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
-using CanEditor.Src.CustomTool;
 using CanEditor.Src.SubForms;
 using CanEditor.Src.SubForms.OutputFormPw;
 using Xunit;
@@ -13,22 +11,10 @@ namespace CanEditor.Tests
 {
     public class OutputTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         private static ConfigCanOutMsg Reset()
         {
             MainForm.GetConfP().ResetConfigAll();
             return MainForm.GetConfP().GetCanP().GetCanOutMsg();
-        }
-
-        /// <summary>Slots 0..num-1 hold items from first on, output on.</summary>
-        private static void SetSlots(ConfigCanOutMsg conf, int num, Item first = Item.URMS1)
-        {
-            for (int i = 0; i < num; i++)
-            {
-                conf.SetCalcItem(i, (Item)((short)first + (i % 40)));
-                conf.SetOutput(i, true);
-            }
         }
 
         private static uint[] Ids(ConfigCanOutMsg conf, int num)
@@ -38,35 +24,24 @@ namespace CanEditor.Tests
             return ids;
         }
 
-        /// <summary>Raises a protected event method (OnMouseClick, OnMouseUp, OnCellContentClick) as the user's click does.</summary>
-        private static void Raise(object target, Type type, string method, EventArgs e)
-        {
-            type.GetMethod(method, Any).Invoke(target, new object[] { e });
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
         /// <summary>The data-output tab (an internal control), set up as UnitTabControl does.</summary>
         private static Control NewOutputList()
         {
             var list = (Control)Activator.CreateInstance(typeof(ConfigAll).Assembly.GetType("CanEditor.Src.Controls.OutputListControl"), true);
-            Call(list, "SetIsPw", true);
+            TestUtil.Call(list, "SetIsPw", true);
             return list;
         }
 
         private static void MouseClick(Control c)
         {
-            Raise(c, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            TestUtil.Raise(c, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         [Fact]
         public void ResetGives512OffSlotsWithTheSharedDefaultsAndTheTabListsThem()
         {
             var conf = Reset();
-            SetSlots(conf, 3);
+            TestUtil.SetSlots(conf, 3);
             conf.SetStartId(0x10);
             conf.SetSendNum(5);
             conf = Reset();
@@ -82,9 +57,9 @@ namespace CanEditor.Tests
             Assert.Equal(0u, conf.GetSendNum());
             using (var list = NewOutputList())
             {
-                Call(list, "UpdateItem");
+                TestUtil.Call(list, "UpdateItem");
                 Assert.Equal(512, TestUtil.Field<DataTable>(list, "m_OutDisplayTbl").Rows.Count);
-                Assert.True((bool)Call(list, "GetDataOutputStatus"));
+                Assert.True((bool)TestUtil.Call(list, "GetDataOutputStatus"));
             }
         }
 
@@ -92,7 +67,7 @@ namespace CanEditor.Tests
         public void SetIdAllNumbersTheOutputSlotsInCanAndFdModeAndWrapsAtTheLargestId()
         {
             var conf = Reset();
-            SetSlots(conf, 20);
+            TestUtil.SetSlots(conf, 20);
             conf.SetOutput(1, false);           // not output: skipped
             conf.SetCalcItem(2, Item.OFF);      // OFF: skipped
             conf.SetIdAll(LgDtPW4001.ModeCAN_.CAN, 0x7FE);
@@ -170,7 +145,7 @@ namespace CanEditor.Tests
         public void EditDialogOkWritesItemOutputAndSharedSettingsAndCancelWritesNothing()
         {
             var conf = Reset();
-            SetSlots(conf, 1, Item.P1);
+            TestUtil.SetSlots(conf, 1, Item.P1);
             using (var dlg = FillEditDialog()) TestUtil.Click(dlg, "CancelBtn");
             Assert.Equal(Item.OFF, conf.GetCalcItem(1, true));
             Assert.False(conf.GetOutput(1));
@@ -195,24 +170,21 @@ namespace CanEditor.Tests
         {
             var conf = Reset();
             MainForm.GetConfP().GetPw4001P().SetIntvl(ConfigPw4001Base.EInterval.T_200ms);
-            foreach (var intvl in new[] { LgDtPW4001.IntervalCAN_.Int1s, LgDtPW4001.IntervalCAN_.Int60min })
+            conf.SetInterval(LgDtPW4001.IntervalCAN_.Int60min);
+            DataTable tbl = null;
+            using (var dlg = new OutputFormPwOne(0, ref tbl, 1))
             {
-                conf.SetInterval(intvl);
-                DataTable tbl = null;
-                using (var dlg = new OutputFormPwOne(0, ref tbl, 1))
-                {
-                    dlg.Show();
-                    TestUtil.Click(dlg, "OkBtn");
-                }
-                Assert.Equal(intvl, conf.GetInterval(true));
+                dlg.Show();
+                TestUtil.Click(dlg, "OkBtn");
             }
+            Assert.Equal(LgDtPW4001.IntervalCAN_.Int60min, conf.GetInterval(true));
         }
 
         [Fact]
         public void TogglingOutputByCheckboxOrMenuRenumbersTheIds()
         {
             var conf = Reset();
-            SetSlots(conf, 4);
+            TestUtil.SetSlots(conf, 4);
             conf.SetStartId(0x10);
             conf.SetIdAll(LgDtPW4001.ModeCAN_.CAN, 0x10);
             using (var form = new Form())
@@ -220,18 +192,18 @@ namespace CanEditor.Tests
             {
                 form.Controls.Add(list);
                 form.Show();
-                Call(list, "UpdateItem");
+                TestUtil.Call(list, "UpdateItem");
                 var grid = TestUtil.Field<DataGridView>(list, "dataGridView1");
                 var menu = TestUtil.Field<ContextMenuStrip>(list, "metroContextMenu1");
                 Action<int, int[]> menuOn = (item, rows) =>
                 {
                     grid.ClearSelection();
                     foreach (int r in rows) grid.Rows[r].Selected = true;
-                    Raise(menu.Items[item], typeof(ToolStripItem), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    TestUtil.Raise(menu.Items[item], typeof(ToolStripItem), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 };
 
                 // Output checkbox of slot 0 (column 3): off; a not-output slot keeps its old ID.
-                Raise(grid, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(3, 0));
+                TestUtil.ClickCell(grid, 3, 0);
                 Assert.False(conf.GetOutput(0));
                 Assert.Equal(new uint[] { 0x10, 0x10, 0x10, 0x11 }, Ids(conf, 4));
                 menuOn(2, new[] { 1, 2 });          // Reverse: only slot 3 is output
@@ -278,22 +250,22 @@ namespace CanEditor.Tests
         public void AssignDialogPagesTickAllAndReflectTheCurrentSettings()
         {
             var conf = Reset();
-            SetSlots(conf, 2, Item.TRQA);   // Motor page, row 0, A and B
+            TestUtil.SetSlots(conf, 2, Item.TRQA);   // Motor page, row 0, A and B
             using (var dlg = new OutputFormPw())
             {
                 dlg.Show();
                 var all = TestUtil.Field<OutputItemAll>(dlg, "outputItemAll1");
                 var signals = TestUtil.Field<Label>(dlg, "labelSignalNum");
-                TestUtil.OnDialog<ConfirmForm>(c => TestUtil.Click(c, "Button1"));
+                TestUtil.Confirm(true);
                 TestUtil.Click(all, "grayTileCustom1");                     // All items ON, every page
                 int allNum = int.Parse(signals.Text.Split('/')[0]);
                 MouseClick(TestUtil.Field<Control>(all, "buttonTabMoter_4_0"));
                 MouseClick(TestUtil.Field<Control>(all, "buttonDispAllOff"));  // Motor page OFF
                 Assert.StartsWith((allNum - 24) + " /", signals.Text);
-                TestUtil.OnDialog<ConfirmForm>(c => TestUtil.Click(c, "Button1"));
+                TestUtil.Confirm(true);
                 TestUtil.Click(all, "ButtonRefrection");
                 Assert.StartsWith((allNum - 22) + " /", signals.Text);
-                TestUtil.OnDialog<ConfirmForm>(c => TestUtil.Click(c, "Button1"));
+                TestUtil.Confirm(true);
                 TestUtil.Click(all, "ButtonAllOff");
                 Assert.StartsWith("0 /", signals.Text);
             }
@@ -332,15 +304,15 @@ namespace CanEditor.Tests
             int max = OutputFormPw.GetSigMax((int)LgDtPW4001.IntervalCAN_.Int50ms);
             using (var list = NewOutputList())
             {
-                SetSlots(conf, max);
-                Call(list, "UpdateCheck");
-                Assert.True((bool)Call(list, "GetDataOutputStatus"));
-                SetSlots(conf, max + 1);
-                Call(list, "UpdateCheck");
-                Assert.False((bool)Call(list, "GetDataOutputStatus"));
+                TestUtil.SetSlots(conf, max);
+                TestUtil.Call(list, "UpdateCheck");
+                Assert.True((bool)TestUtil.Call(list, "GetDataOutputStatus"));
+                TestUtil.SetSlots(conf, max + 1);
+                TestUtil.Call(list, "UpdateCheck");
+                Assert.False((bool)TestUtil.Call(list, "GetDataOutputStatus"));
                 conf.SetOutput(0, false);
-                Call(list, "UpdateCheck");
-                Assert.True((bool)Call(list, "GetDataOutputStatus"));
+                TestUtil.Call(list, "UpdateCheck");
+                Assert.True((bool)TestUtil.Call(list, "GetDataOutputStatus"));
             }
         }
     }

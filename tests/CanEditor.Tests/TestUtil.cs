@@ -1,6 +1,8 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using CanEditor.Src.Config;
+using CanEditor.Src.SubForms;
 
 namespace CanEditor.Tests
 {
@@ -32,6 +34,41 @@ namespace CanEditor.Tests
         public static void Click(object owner, string field)
         {
             Click(Field<Control>(owner, field));
+        }
+
+        /// <summary>Raises a protected event method (OnMouseClick, OnMouseUp, OnCellContentClick) as the user's click does.</summary>
+        public static void Raise(object target, Type type, string method, EventArgs e)
+        {
+            type.GetMethod(method, Any).Invoke(target, new object[] { e });
+        }
+
+        /// <summary>Clicks the grid cell as the mouse does.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            Raise(grid, typeof(DataGridView), "OnCellContentClick", new DataGridViewCellEventArgs(column, row));
+        }
+
+        /// <summary>Calls a (private) method of the object, or a static one when target is a Type.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            return t.GetMethod(method, Any | BindingFlags.Static).Invoke(target is Type ? null : target, args);
+        }
+
+        /// <summary>Data-output slots 0..num-1 hold items from first on, output on.</summary>
+        public static void SetSlots(ConfigCanOutMsg conf, int num, ConfigCanOutMsg.CalcItemType first = ConfigCanOutMsg.CalcItemType.URMS1)
+        {
+            for (int i = 0; i < num; i++)
+            {
+                conf.SetCalcItem(i, (ConfigCanOutMsg.CalcItemType)((short)first + (i % 40)));
+                conf.SetOutput(i, true);
+            }
+        }
+
+        /// <summary>Answers the next ConfirmForm with its first (yes) or second button.</summary>
+        public static void Confirm(bool yes)
+        {
+            OnDialog<ConfirmForm>(d => Click(d, yes ? "Button1" : "Button2"));
         }
 
         /// <summary>

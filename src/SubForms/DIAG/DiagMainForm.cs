@@ -244,7 +244,8 @@ namespace CanEditor.Src.SubForms.DIAG
         /// <summary>
         /// The request, bytes in send order from the low byte of Data1: service 01h with the PID
         /// (OBD II) or service 22h with the DID high and low byte (OBD on UDS). Under ISO 15765-2
-        /// the instrument adds the PCI byte itself.
+        /// the instrument adds the PCI byte itself. The frame is one that Apply has reset (standard
+        /// DLC, all-zero data).
         /// </summary>
         private void SetRequestFrame(ConfigCanEvent frames, ConfigCanDIAG diag, int no, int frame)
         {
@@ -265,22 +266,18 @@ namespace CanEditor.Src.SubForms.DIAG
             frames.SetEnable(frame, OnOff.On);
             frames.SetFrame(frame, diag.GetFormat(no));
             frames.SetId(frame, diag.GetID(no));
-            frames.SetDlc(frame, (byte)ConfigCanEvent.EDlc.StandardDlc);
             frames.SetDataLen(frame, len);
             frames.SetTiming(frame, (diag.GetInterval() == ConfigCanDIAG.EInterval.Intvl200ms) ?
                 ConfigCanEvent.ETiming.Rt200ms : ConfigCanEvent.ETiming.Rt50ms);
             frames.SetData(frame, 0, data);
-            for (int i = 1; i < 8; i++)
-            {
-                frames.SetData(frame, i, 0);
-            }
         }
 
         /// <summary>
         /// The answer (ISO 15765-2 payload) starts with 41h and the PID (OBD II) or 62h and the
         /// DID (OBD on UDS); the used bytes Start..End count from the byte after them. The start
         /// bit is the bit 0 of the value's low byte: the Start byte for Intel, the End byte for
-        /// Motorola. E.g. OBD II bytes 0..1 give Intel 16, Motorola 24, length 16.
+        /// Motorola. E.g. OBD II bytes 0..1 give Intel 16, Motorola 24, length 16. The signal is
+        /// one that Apply has reset (a CanData item scaled by ratio).
         /// </summary>
         private void SetAnswerInput(ConfigCanInput input, ConfigCanDIAG diag, int no, int ch, int frame)
         {
@@ -291,7 +288,6 @@ namespace CanEditor.Src.SubForms.DIAG
 
             input.SetEnable(ch, OnOff.On);
             input.SetStore(ch, true);
-            input.SetItemType(ch, ConfigCanInput.EItemType.CanData);
             input.SetSigName(ch, diag.GetName(no));
             input.SetUnit(ch, diag.GetUnit(no));
             input.SetFormat(ch, diag.GetFormat(no));
@@ -300,7 +296,6 @@ namespace CanEditor.Src.SubForms.DIAG
             input.SetDataLen(ch, (ushort)((term - start + 1) * 8));
             input.SetEndian(ch, diag.GetEndian(no));
             input.SetValType(ch, diag.GetValType(no));
-            input.SetInputType(ch, ConfigCanInput.EInputType.Ratio);
             input.SetRatio(ch, diag.GetRatio(no));
             input.SetOffset(ch, diag.GetOffset(no));
             input.SetDiagReqNo(ch, (LgDtPW4001.InputItemCAN_)frame);

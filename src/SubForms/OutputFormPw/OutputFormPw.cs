@@ -72,12 +72,9 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             UpdatePreview();
         }
 
-        /// <summary>
-        /// Items sharing one ID: 2 on CAN, 16 on the FD modes (as OutputItemAll.WriteSettings)
-        /// </summary>
         private static int GetSendItemNumInID()
         {
-            return (byte)MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == 0 ? 2 : 16;
+            return ConfigCanOutMsg.GetSendItemNumInID(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface());
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 
 		private TextBox textBoxUnit;
 
-		private string[] serchSubAlpha = new string[8] { " A", " B", " C", " D", " E", " F", " G", " H" };
+		private static readonly string[] serchSubAlpha = new string[8] { " A", " B", " C", " D", " E", " F", " G", " H" };
 
 		public OutputFormPwOne()
 		{
@@ -302,7 +302,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 		/// <summary>
 		/// 数字、英字の末尾を取得
 		/// </summary>
-		private int SearchTopDigit(string str)
+		internal static int SearchTopDigit(string str)
 		{
 			int r = -1;
 			//---------------------------
@@ -806,6 +806,8 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.comboBoxFilter.Size = new System.Drawing.Size(172, 25);
             this.comboBoxFilter.TabIndex = 100;
             this.comboBoxFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxFilter_SelectedIndexChanged);
+            // The item combos react on SelectedIndexChanged: under Mono a DropDownList combo's
+            // TextChanged does not follow its selection.
             this.comboBoxFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxFilter_TextChanged);
             // 
             // label2

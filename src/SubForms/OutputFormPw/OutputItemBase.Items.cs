@@ -43,10 +43,10 @@ namespace CanEditor.Src.SubForms.OutputFormPw
                     // The name splits at its first digit ("URMS23") or at the " A" of "Torque A":
                     // the row label shows the part before, the box the part after.
                     string name = ConfigCanOutMsg.CalcItemStrings[(short)item, 0];
-                    int pos = name.IndexOfAny("0123456789".ToCharArray());
+                    int pos = OutputFormPwOne.SearchTopDigit(name);
                     if (pos < 0)
                     {
-                        pos = (name.IndexOf(' ') < 0) ? name.Length : name.IndexOf(' ');
+                        pos = name.Length;
                     }
                     label.Text = name.Substring(0, pos);
 

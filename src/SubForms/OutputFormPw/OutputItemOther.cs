@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using CanEditor.Src.Config;
 
 namespace CanEditor.Src.SubForms.OutputFormPw
@@ -20,16 +19,9 @@ namespace CanEditor.Src.SubForms.OutputFormPw
         /// </summary>
         public override int GetSignalNum(ref bool isTime)
         {
-            int x = 0;
-            int y = 0;
-
-            foreach (CheckBox checkBox in m_listCheckBox)
+            if (GetAllCalcItems().Contains(ConfigCanOutMsg.CalcItemType.TIME))
             {
-                if (checkBox.Checked && GetXYPos(checkBox.Name, ref x, ref y)
-                    && ConfigCanOutMsg.CalcItemTypeList[(int)this.type + 1, y, x] == ConfigCanOutMsg.CalcItemType.TIME)
-                {
-                    isTime = true;
-                }
+                isTime = true;
             }
             return base.GetSignalNum(ref isTime);
         }
