@@ -247,6 +247,11 @@ namespace CanEditor.Src.File
                 m_FileType = (cmpExt1 == 0 ? EFileType.Ces : EFileType.Unknown);
                 if(EFileType.Ces == m_FileType)
                 {
+                    // Shorter than the header and CRC blocks (no settings file): the CRC read would throw.
+                    if (new FileInfo(fullPath).Length < 32)
+                    {
+                        return false;
+                    }
                     uint size = CRC32c.CalcCRC32cFromFile(fullPath,false);
                     uint crc = CRC32c.GetFileCRC32(fullPath);
 

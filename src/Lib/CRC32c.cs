@@ -74,7 +74,7 @@ namespace CanEditor.Src.Lib {
         public static uint CalcCRC32cFromFile(string path, bool isOverride) {
             // Layout: a 16-byte header, then a 16-byte block whose first 4 bytes hold the CRC,
             // then the payload. Only the payload is hashed. A file shorter than 32 bytes makes the
-            // payload length negative and throws.
+            // payload length negative and throws; CheckFile.CheckFileHeader refuses such a file first.
             uint calcCRC;
 
             byte[] data = FileIo.ReadBin(path);

@@ -226,6 +226,8 @@ namespace CanEditor.Tests
             string txt = Path.ChangeExtension(path, ".txt");
             System.IO.File.WriteAllBytes(txt, good);
             Assert.Equal(FileIo.EFileErr.AnyErr, Open(txt));
+            System.IO.File.WriteAllText(path, "not a settings file\r\n");  // shorter than the header and CRC blocks
+            Assert.Equal(FileIo.EFileErr.AnyErr, Open(path));
             System.IO.File.WriteAllBytes(path, good);
             Assert.Equal(FileIo.EFileErr.NoErr, Open(path));
         }
