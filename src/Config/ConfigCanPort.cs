@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Data;
 using MetroFramework.Controls;
-using static CanEditor.Src.Config.LgDt;
 using static CanEditor.Src.Config.LgDtPW4001;
 
 

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 using CanEditor.Src.File;
 
 namespace CanEditor.Src.SubForms

@@ -63,7 +63,6 @@ namespace Instrument
         {
             Socket udp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             udp.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            udp.EnableBroadcast = true;
             udp.Bind(new IPEndPoint(IPAddress.Any, SearchPort));
             byte[] buf = new byte[1024];
             byte[] reply = Encoding.ASCII.GetBytes(string.Format(":IDN {0},{1},{2},{3},127.0.0.1,{4},enable,stand-in,\r\n", Maker, Model, Serial, Version, s_Port));

@@ -8,7 +8,7 @@ namespace MetroFramework.Drawing {
         public static class BorderColor {
             public static class Button {
                 public static Color Normal(MetroThemeStyle theme) {
-                    return theme == MetroThemeStyle.Dark ? Color.FromArgb(68, 68, 68) : Color.FromArgb(155, 155, 155);
+                    return Color.FromArgb(155, 155, 155);
                 }
             }
         }

@@ -1,7 +1,7 @@
 // Stand-in for the Metro UI control library (not served by any registry here):
-// only the enum members the editor and this stand-in use.
+// only the enum members the editor uses.
 namespace MetroFramework {
-    public enum MetroThemeStyle { Default, Dark }
+    public enum MetroThemeStyle { Default }
 
     public enum MetroColorStyle { Default }
 }

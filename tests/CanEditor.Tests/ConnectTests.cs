@@ -35,7 +35,7 @@ namespace CanEditor.Tests
                     WaitFor(() => TestUtil.Field<DataGridView>(dlg, "searchGrid").DataSource != null);
                     TestUtil.Field<TextBox>(dlg, "ipTextBox").Text = "127.0.0.1";
                     TestUtil.Field<TextBox>(dlg, "lanPortTextBox").Text = Port.ToString();
-                    TestUtil.OnDialog<WarningDialog>(w => { manualWarning = TestUtil.Field<Label>(w, "messageLabel").Text; w.Close(); });
+                    TestUtil.OnWarning(t => manualWarning = t);
                     TestUtil.Click(dlg, "manualBtn");
                     dlg.Close();
                 });
@@ -122,7 +122,7 @@ namespace CanEditor.Tests
         private static string ReceiveWarning(MainForm main)
         {
             string text = null;
-            TestUtil.OnDialog<WarningDialog>(w => { text = TestUtil.Field<Label>(w, "messageLabel").Text; w.Close(); });
+            TestUtil.OnWarning(t => text = t);
             TestUtil.Click(main, "ReceiveTile");
             return text;
         }

@@ -287,7 +287,7 @@ namespace CanEditor.Tests
             data[0x300] ^= 0xFF;
             System.IO.File.WriteAllBytes(FileIo.GetDefaultCesFullPath(true), data);
             string shown = null;
-            TestUtil.OnDialog<WarningDialog>(d => { shown = TestUtil.Field<Label>(d, "messageLabel").Text; d.Close(); });
+            TestUtil.OnWarning(t => shown = t);
             TestUtil.OnDialog<StartForm2>(d => d.Close());  // the reset settings show the start dialog again
             using (var main = new MainForm())
             {

@@ -50,16 +50,6 @@ namespace CanEditor.Tests
             return TestUtil.Field<TextBox>(Ctl<EventOutOneFrameDataControl>(dlg, "eventOutOneFrameDataControl" + row), "textBoxData" + box);
         }
 
-        /// <summary>Answers the next WarningDialog with OK, noting its message.</summary>
-        private static void Warned(List<string> seen)
-        {
-            TestUtil.OnDialog<WarningDialog>(w =>
-            {
-                seen.Add(TestUtil.Field<Label>(w, "messageLabel").Text);
-                TestUtil.Click(w, "OkBtn");
-            });
-        }
-
         [Fact]
         public void EditingAFrameWritesFormatIdDlcOrDataLengthIntervalAndDataAndTheRowShowsIt()
         {
@@ -121,12 +111,12 @@ namespace CanEditor.Tests
             {
                 seen.Add(Ctl<ComboBox>(d, "comboBoxDlc").Items.Count.ToString());   // classic CAN: DLC 0..8
                 Ctl<TextBox>(d, "textBoxSendID").Text = "800";     // standard IDs end at 7FF
-                Warned(seen);
+                TestUtil.OnWarning(seen.Add);
                 TestUtil.Click(d, "OkBtn");
                 open.Add(d.Visible);
                 Ctl<TextBox>(d, "textBoxSendID").Text = "7FF";
                 DataBox(d, 1, 3).Text = "G1";
-                Warned(seen);
+                TestUtil.OnWarning(seen.Add);
                 TestUtil.Click(d, "OkBtn");
                 open.Add(d.Visible);
                 DataBox(d, 1, 3).Text = "11";

@@ -228,8 +228,6 @@ namespace CanEditor.Tests
                 var pages = TestUtil.Field<OutputItemAll>(dlg, "outputItemAll1").GetOutputItems();
                 ((CheckBox)pages[0].Controls["checkBox_5_0"]).Checked = true;  // URMS23
                 MouseClick(pages[5].Controls["buttonOn_0_1"]);                  // UDF1..UDF10
-                MouseClick(pages[5].Controls["buttonOff_0_1"]);
-                MouseClick(pages[5].Controls["buttonOn_0_1"]);
                 TestUtil.Field<TextBox>(dlg, "startIDBox").Text = "7FF";
                 TestUtil.Field<TextBox>(dlg, "textBoxSendNum").Text = "3";
                 TestUtil.Click(dlg, "OkBtn");

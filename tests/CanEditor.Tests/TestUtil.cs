@@ -71,6 +71,16 @@ namespace CanEditor.Tests
             OnDialog<ConfirmForm>(d => Click(d, yes ? "Button1" : "Button2"));
         }
 
+        /// <summary>Closes the next WarningDialog, handing its message to seen.</summary>
+        public static void OnWarning(Action<string> seen)
+        {
+            OnDialog<WarningDialog>(w =>
+            {
+                seen(Field<Label>(w, "messageLabel").Text);
+                w.Close();
+            });
+        }
+
         /// <summary>
         /// Runs the action on the next modal dialog of type T once it is shown (a Windows Forms timer
         /// ticks inside the dialog's own message loop), so code that calls ShowDialog can be driven.

@@ -119,9 +119,9 @@ namespace CanEditor.Src.SubForms.DIAG
             cells[(int)EColumn.Enable].Value = m_Enable[no];
             cells[(int)EColumn.No].Value = StrLib.GetStr(StrTblID.DIAGCAN) + (no + 1);
             cells[(int)EColumn.Format].Value = ConfigCanDIAG.GetFormatStr(diag.GetFormat(no));
-            cells[(int)EColumn.IdToEcu].Value = LibControl.GetHexFooter(ConfigCanDIAG.GetIDStr(diag.GetID(no)));
-            cells[(int)EColumn.IdToPw].Value = LibControl.GetHexFooter(ConfigCanDIAG.GetIDtoPwStr(GetResponseId(diag, no)));
-            cells[(int)EColumn.Pid].Value = LibControl.GetHexFooter(ConfigCanDIAG.GetPIDStr(GetReqPid(diag, no)));
+            cells[(int)EColumn.IdToEcu].Value = LibControl.GetHexFooter(diag.GetID(no));
+            cells[(int)EColumn.IdToPw].Value = LibControl.GetHexFooter(GetResponseId(diag, no));
+            cells[(int)EColumn.Pid].Value = LibControl.GetHexFooter(GetReqPid(diag, no));
             cells[(int)EColumn.Name].Value = diag.GetName(no);
             cells[(int)EColumn.Unit].Value = diag.GetUnit(no);
             cells[(int)EColumn.ByteOrder].Value = ConfigCanDIAG.GetEndianStr(diag.GetEndian(no));
