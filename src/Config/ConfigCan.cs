@@ -20,12 +20,13 @@ namespace CanEditor.Src.Config
         private ConfigCanPort m_CanPort = new ConfigCanPort();
         private ConfigCanInput m_Input = new ConfigCanInput();
         private ConfigCanEvent m_Event = new ConfigCanEvent();
-        private ConfigCanOutMsg m_OutMsg = new ConfigCanOutMsg(ConfigBase.ESeries.PW4001s);
+        private ConfigCanOutMsg m_OutMsg;
         private ConfigCanDIAG m_DIAG = new ConfigCanDIAG();
 
         // public construct
         public ConfigCan(ConfigBase.ESeries lSeries = ConfigBase.ESeries.PW4001s)
         {
+            m_OutMsg = new ConfigCanOutMsg(lSeries);
             ConfigReset();
         }
 

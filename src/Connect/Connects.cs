@@ -178,8 +178,8 @@ namespace CanEditor.Src.Connect
             int vaildCnt = 0;
             for (int i = 0; i < limit; ++i)
             {
-                //  改行コードが来たら
-                if (data[i + 1] == 13 && data[i + 2] == 10)
+                //  改行コードが来たら (a CR as the last byte has no LF after it)
+                if (data[i + 1] == 13 && i + 2 < data.Length && data[i + 2] == 10)
                 {
                     //  終端としてインクリメント
                     vaildCnt = i + 1;

@@ -75,10 +75,14 @@ namespace CanEditor.Src.Connect
             //ファイルを作って
             string uri = "";
             CreateCesFile cf = new CreateCesFile();
-            // If saving fails, uri stays empty and the FileInfo that follows throws.
+            // If saving fails, nothing is sent and the preset failure (SendFailed) is reported.
             if (cf.SaveDefaultCesFile(false) == Const.Status.OK)
             {
                 uri = FileIo.GetDefaultCesFullPath(false);
+            }
+            else
+            {
+                return;
             }
 
 

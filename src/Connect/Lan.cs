@@ -294,6 +294,7 @@ namespace CanEditor.Src.Connect
                         }
                         if (fileSize <= curernt)
                         {
+                            isRecieveFile = false;
                             return true;
                         }
                         return false;

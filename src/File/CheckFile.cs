@@ -428,7 +428,7 @@ namespace CanEditor.Src.File
             bool Ret = false;
            m_FileData = FileIo.ReadBin(fullPath);
 
-            if (isSameSeries)
+            if (isSameSeries && kCommonHeadSize < m_FileData.Length)
             {
                 //シリーズの違うファイルだった場合削除する
                 if (GetPowerSInData() != MainForm.GetConfP().GetBaseP().GetSeries())
@@ -454,6 +454,7 @@ namespace CanEditor.Src.File
                         break;
                     }
                 }
+                Marshal.FreeHGlobal(ptr);
             }
             if (0 != m_CheckList.Count)
             {

@@ -168,6 +168,7 @@ namespace CanEditor.Src.File
 					FileToDtPW4001 pw4001 = new FileToDtPW4001();
 					pw4001.ConvSetBin((FormCanMainPW4001*)cpy, loadItem);
 				}
+				Marshal.FreeHGlobal(cpy);
 			}
 		}
         unsafe private void LoadSystemCan(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All)
@@ -182,6 +183,7 @@ namespace CanEditor.Src.File
 					FileToDtPW4001 pw4001 = new FileToDtPW4001();
 					pw4001.ConvSystemCan((FormCanMainPW4001.DtCanAll*)(void*)cpy, loadItem);
 				}
+				Marshal.FreeHGlobal(cpy);
 			}
         }
         unsafe private void LoadSystemCommon(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All)
@@ -196,6 +198,7 @@ namespace CanEditor.Src.File
 					FileToDtPW4001 pw4001 = new FileToDtPW4001();
 					pw4001.ConvSystemCommon((FormCanMainPW4001.DtCommonAll*)(void*)cpy, loadItem);
 				}
+				Marshal.FreeHGlobal(cpy);
 			}
         }
         unsafe private void LoadSystemMisc(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All)
@@ -210,6 +213,7 @@ namespace CanEditor.Src.File
 					FileToDtPW4001 pw4001 = new FileToDtPW4001();
 					pw4001.ConvSystemMisc((FormCanMainPW4001.DtMiscAll*)(void*)cpy, loadItem);
 				}
+				Marshal.FreeHGlobal(cpy);
 			}
         }
         
@@ -225,6 +229,7 @@ namespace CanEditor.Src.File
 					FileToDtPW4001 pw4001 = new FileToDtPW4001();
 					pw4001.ConvSystemUdf((FormCanMainPW4001.DtUdfAll*)(void*)cpy, loadItem);
 				}
+				Marshal.FreeHGlobal(cpy);
 			}
         }
         unsafe private void LoadCanApp(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All)
@@ -236,6 +241,7 @@ namespace CanEditor.Src.File
                 FileToDtPW4001 pw4001 = new FileToDtPW4001();
                 pw4001.ConvCanAppData((DataForm.CanApp.FormCanApp*)cpy, loadItem);
             }
+            Marshal.FreeHGlobal(cpy);
         }
     }
 }

@@ -79,9 +79,8 @@ namespace CanEditor.Src.File
         //--------------------------------------------------------------
         private int GetMsgLen()
         {
-            // This is integer division plus one, so a multiple of 8 gets an extra byte. For
-            // example, 8 bits gives 2 and 7 bits gives 1.
-            return (m_BitLen / 8) + 1;
+            // Whole bytes that hold the bits: 8 bits gives 1, 9 bits gives 2.
+            return (m_BitLen + 7) / 8;
         }
 
         //--------------------------------------------------------------

@@ -33,8 +33,8 @@ namespace CanEditor.Src.File
         /// <param name="data">書き込むファイル</param>
         public FileIo.EFileErr ExecSaveConfig(string path, byte[] data)
         {
-            FileIo.EFileErr ret = FileIo.EFileErr.NoErr;
-            // An empty path or a missing parent folder returns NoErr without writing anything.
+            FileIo.EFileErr ret = FileIo.EFileErr.PathErr;
+            // An empty path or a missing parent folder writes nothing and returns PathErr.
             if(0 < path.Length && true == System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
             {
                 CreateCesFile ncesf = new CreateCesFile();

@@ -32,9 +32,8 @@ namespace CanEditor.Src.Lib {
                 switch (code) {
                     case "UTF16"://null,null終端
                         int end16 = byteSize - 1;
-                        // When no terminator is found, byteSize-1 bytes are decoded. With an even
-                        // byteSize this leaves out the last UTF-16 code unit.
-                        int convRange16 = end16;
+                        // When no terminator is found, every whole UTF-16 code unit is decoded.
+                        int convRange16 = byteSize - byteSize % 2;
                         for (int i = 0; i < end16; i += 2) {
                             if ((tmpBuf[i] == 0) && (tmpBuf[i + 1] == 0)) {
                                 convRange16 = i;

@@ -144,18 +144,18 @@ namespace Instrument
                     Write(net, s_Busy ? "START\r\n" : "RESET\r\n");
                     break;
                 case ":REM:CES:REQ?":
-                    // "<size>," STX data ETX; the ETX goes in a later write than the STX, as the
-                    // editor completes the file only in a read after the one holding the STX.
+                    // "<size>," STX data ETX in one write
                     byte[] data;
                     lock (s_Lock)
                     {
                         data = s_File;
                     }
-                    Write(net, data.Length + ",\x02");
-                    Thread.Sleep(100);
-                    net.Write(data, 0, data.Length);
-                    Thread.Sleep(150);
-                    Write(net, "\x03");
+                    var reply = new MemoryStream();
+                    byte[] head = Encoding.ASCII.GetBytes(data.Length + ",\x02");
+                    reply.Write(head, 0, head.Length);
+                    reply.Write(data, 0, data.Length);
+                    reply.WriteByte(0x03);
+                    net.Write(reply.ToArray(), 0, (int)reply.Length);
                     break;
             }
         }

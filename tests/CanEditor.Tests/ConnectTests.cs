@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
+using CanEditor.Src.Connect;
 using CanEditor.Src.File;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.SubForms;
@@ -64,6 +67,12 @@ namespace CanEditor.Tests
                 Assert.Equal("LAN (" + StrLib.GetStr(StrTblID.Port) + ":" + Port + ")", TestUtil.Field<Label>(main, "labelInterface1").Text);
                 Assert.Equal("IP:127.0.0.1", TestUtil.Field<Label>(main, "labelIfInfo1").Text);
             }
+
+            // A reply whose last byte is a CR without its LF has no end: it adds no row.
+            DataTable table = MainForm.g_Connect.GetSearchTbl().Clone();
+            byte[] reply = Encoding.ASCII.GetBytes(":IDN BRILAVEL,PW4001,100000002,1.00,127.0.0.1,3390,enable,\r");
+            Connects.SetSearchTbl(ref table, reply, ConfigBase.EIfTypes.LAN, 0);
+            Assert.Equal(0, table.Rows.Count);
         }
 
         [Fact]
@@ -82,11 +91,24 @@ namespace CanEditor.Tests
                 TestUtil.OnDialog<SelectLoadType>(dlg => TestUtil.Click(dlg, "OkBtn"));
                 TestUtil.Click(main, "ReceiveTile");
                 Assert.Equal("Sent", confBase.GetTitle());
+
+                // The default file cannot be saved (another program holds it): nothing is sent.
+                confBase.SetTitle("Not sent");
+                string warning = null;
+                using (new FileStream(FileIo.GetDefaultCesFullPath(false), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    TestUtil.OnWarning(t => warning = t);
+                    TestUtil.Click(main, "SendTile");
+                }
+                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.SendFailed), warning);
+                TestUtil.OnDialog<SelectLoadType>(dlg => TestUtil.Click(dlg, "OkBtn"));
+                TestUtil.Click(main, "ReceiveTile");
+                Assert.Equal("Sent", confBase.GetTitle());
             }
         }
 
         [Fact]
-        public void ReceiveReportsAStoppedOrBusyInstrumentAndLoadsNothing()
+        public void ReceiveReportsAStoppedOrBusyInstrumentOrABadFileAndLoadsNothing()
         {
             using (MainForm main = NewMain(true))
             using (Watchdog())
@@ -95,6 +117,12 @@ namespace CanEditor.Tests
                 Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ConnectFail), ReceiveWarning(main));
                 StartInstrument("--busy");
                 Assert.Equal(StrLib.GetStrErr(StrTblIDErr.BusyLR8450), ReceiveWarning(main));
+                Assert.Equal("Kept", MainForm.GetConfP().GetBaseP().GetTitle());
+
+                // A file that arrives whole in the first read is received, and refused as no settings file.
+                File.WriteAllText(m_File, "not a settings file\r\n");
+                StartInstrument();
+                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.AnyErr), ReceiveWarning(main));
                 Assert.Equal("Kept", MainForm.GetConfP().GetBaseP().GetTitle());
             }
         }

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.File;
 using CanEditor.Src.File.ConvertFile;
+using CanEditor.Src.Lib;
 using CanEditor.Src.SubForms;
 using Xunit;
 
@@ -201,6 +203,22 @@ namespace CanEditor.Tests
         }
 
         [Fact]
+        public void ATextFieldFilledToItsEndKeepsItsLastCharacter()
+        {
+            // A UTF-16 field of the file (title, model, serial, filters) with no terminator left in it
+            byte[] field = Encoding.Unicode.GetBytes("Bench 12");
+            GCHandle pin = GCHandle.Alloc(field, GCHandleType.Pinned);
+            try
+            {
+                Assert.Equal("Bench 12", StrParse.BinToStr(pin.AddrOfPinnedObject(), field.Length, "UTF16"));
+            }
+            finally
+            {
+                pin.Free();
+            }
+        }
+
+        [Fact]
         public void DamagedFilesAreRefusedWithTheirError()
         {
             Reset();
@@ -359,7 +377,7 @@ namespace CanEditor.Tests
             Assert.Equal(new[] {
                 "\"CDF File\",\"2\",\"Vector__XXX\",\"419\",\"Speed\",\"\",\"km/h\",\"0\",\"11\",\"12\",\"0\",\"1\",\"0\",\"0.5\",\"-10\",\"0\",\"0\"",
                 "\"CDF File\",\"2\",\"Vector__XXX\",\"2147484067\",\"Speed\",\"\",\"km/h\",\"0\",\"11\",\"12\",\"0\",\"1\",\"0\",\"0.5\",\"-10\",\"0\",\"0\"",
-                "\"CDF File\",\"3\",\"Vector__XXX\",\"2566848513\",\"Rpm\",\"\",\"rpm\",\"0\",\"20\",\"16\",\"1\",\"0\",\"0\",\"0.25\",\"5\",\"0\",\"0\"" }, lines);
+                "\"CDF File\",\"2\",\"Vector__XXX\",\"2566848513\",\"Rpm\",\"\",\"rpm\",\"0\",\"20\",\"16\",\"1\",\"0\",\"0\",\"0.25\",\"5\",\"0\",\"0\"" }, lines);
         }
 
         [Fact]

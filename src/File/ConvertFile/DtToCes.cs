@@ -22,6 +22,7 @@ namespace CanEditor.Src.File.ConvertFile {
             SetCanMsgMain(pAll, false);
             byte[] bs = new byte[maxSize];
             Memory.Copy(bs, p, 0, i);
+            Marshal.FreeHGlobal(p);
             return bs;
         }
 
@@ -36,6 +37,7 @@ namespace CanEditor.Src.File.ConvertFile {
 
             byte[] bs = new byte[maxSize];
             Memory.Copy(bs, p, 0, i);
+            Marshal.FreeHGlobal(p);
             return bs;
         }
 
@@ -50,6 +52,7 @@ namespace CanEditor.Src.File.ConvertFile {
 
             byte[] bs = new byte[maxSize];
             Memory.Copy(bs, p, 0, i);
+            Marshal.FreeHGlobal(p);
             return bs;
         }
 
@@ -72,6 +75,7 @@ namespace CanEditor.Src.File.ConvertFile {
 
             byte[] bs = new byte[maxSize];
             Memory.Copy(bs, p, 0, i);
+            Marshal.FreeHGlobal(p);
             return bs;
         }
 
