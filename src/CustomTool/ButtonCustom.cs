@@ -73,6 +73,7 @@ namespace CanEditor.Src.CustomTool
 
                 type = value;
 
+                Array.ForEach(foreColor, brush => brush.Dispose());
                 CreateBitmap();
             }
         }
@@ -187,11 +188,6 @@ namespace CanEditor.Src.CustomTool
             UpdateBitmap();
         }
 
-        private void button_Click(object sender, EventArgs e)
-        {
-            OnClick(e);
-        }
-
         private void button_MouseEnter(object sender, EventArgs e)
         {
             highlited = true;
@@ -279,8 +275,10 @@ namespace CanEditor.Src.CustomTool
             e.Graphics.FillRectangle(foreColor[(int)bitmapType], rectangle);
 
 
-            Pen drawLine = new Pen(Color.Black,1);
-            e.Graphics.DrawRectangle(drawLine, rectangle);
+            using (Pen drawLine = new Pen(Color.Black,1))
+            {
+                e.Graphics.DrawRectangle(drawLine, rectangle);
+            }
 
             // Tag must be a string naming a StrTblID member. A non-string Tag fails at the cast,
             // and an unknown name draws no caption.
@@ -299,8 +297,12 @@ namespace CanEditor.Src.CustomTool
                     if (language == ConfigBase.ELanguage.Chinese) drawFont = new Font("Microsoft YaHei", size);
                     else drawFont = new Font("Segoe UI", size);
                    
-                    e.Graphics.DrawString(StrLib.GetStr(id), drawFont, Brushes.Black, rectangle, drawFormat);
+                    using (drawFont)
+                    {
+                        e.Graphics.DrawString(StrLib.GetStr(id), drawFont, Brushes.Black, rectangle, drawFormat);
+                    }
                 }
+                drawFormat.Dispose();
 
             }
         }
@@ -310,6 +312,10 @@ namespace CanEditor.Src.CustomTool
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                Array.ForEach(foreColor, brush => brush.Dispose());
             }
             base.Dispose(disposing);
         }
@@ -324,7 +330,6 @@ namespace CanEditor.Src.CustomTool
             this.Name = "ButtonCustom";
             this.Size = new System.Drawing.Size(15, 15);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.ButtonImage_Paint);
-            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.button_Click);
             this.MouseCaptureChanged += new System.EventHandler(this.button_MouseCaptureChanged);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_MouseDown);
             this.MouseEnter += new System.EventHandler(this.button_MouseEnter);

@@ -70,7 +70,9 @@ namespace CanEditor.Src.CustomTool {
                 textFont = new Font("Segoe UI", 10);
             }
 
-            TextRenderer.DrawText(e.Graphics, Text, textFont, textRect, textColor, flags);
+            using(textFont) {
+                TextRenderer.DrawText(e.Graphics, Text, textFont, textRect, textColor, flags);
+            }
         }
 
         /// <summary>
@@ -120,6 +122,9 @@ namespace CanEditor.Src.CustomTool {
         }
 
         protected override void OnKeyUp(KeyEventArgs e) {
+            if(e.KeyCode == Keys.Space) {
+                isPressed = false;
+            }
             Invalidate();
             base.OnKeyUp(e);
         }

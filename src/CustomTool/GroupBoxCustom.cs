@@ -59,8 +59,12 @@ namespace CanEditor.Src.CustomTool
             textRect.Height = tSize.Height;
 
             // Filling behind the caption erases the frame line under the text.
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), textRect);
-            e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), textRect);
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+            using (SolidBrush foreBrush = new SolidBrush(ForeColor))
+            {
+                e.Graphics.FillRectangle(backBrush, textRect);
+                e.Graphics.DrawString(Text, Font, foreBrush, textRect);
+            }
         }
         protected override void Dispose(bool disposing)
         {

@@ -13,6 +13,7 @@ namespace CanEditor.Src.CustomTool {
             LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, ColorTop, ColorBottom, LinearGradientMode.Vertical);
 
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
 
             // The fill is done before base.OnPaint so Paint handlers draw on top of the gradient.
             base.OnPaint(e);

@@ -12,6 +12,9 @@ namespace CanEditor.Src.CustomTool {
             // Each side is inset by 1 because DrawRectangle covers width + 1 pixels. With Width
             // 100 the right edge lands on x = 99.
             e.Graphics.DrawRectangle(pen, 0, 0, (Width - 1), (Height - 1));
+            pen.Dispose();
+            // After the frame, so Paint handlers draw on top of it.
+            base.OnPaint(e);
         }
     }
 }

@@ -19,6 +19,7 @@ namespace CanEditor.Src.CustomTool {
             LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, ColorTop, ColorBottom, LinearGradientMode.Vertical);
             Graphics graphics = e.Graphics;
             graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
 
             // The base runs between the fill and the title so the title is drawn over anything
             // Paint handlers add.
@@ -31,9 +32,11 @@ namespace CanEditor.Src.CustomTool {
             format.LineAlignment = titleLineAligment;
 
             //font color
-            SolidBrush brush2 = new SolidBrush(ForeColor);
-            // Drawn with the panel's Font and ForeColor, clipped to the client area.
+            SolidBrush brush2 = new SolidBrush(ColorFont);
+            // Drawn with the panel's Font and ColorFont, clipped to the client area.
             graphics.DrawString(Title, Font, brush2, this.ClientRectangle, format);
+            brush2.Dispose();
+            format.Dispose();
         }
     }
 }

@@ -32,9 +32,11 @@ namespace CanEditor.Tests
             return list;
         }
 
+        /// <summary>Sends the left button's down and up messages, as a mouse click on the control does.</summary>
         private static void MouseClick(Control c)
         {
-            TestUtil.Raise(c, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            foreach (int msg in new[] { 0x201, 0x202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
+                TestUtil.Call(c, "WndProc", Message.Create(c.Handle, msg, IntPtr.Zero, IntPtr.Zero));
         }
 
         [Fact]
@@ -258,7 +260,11 @@ namespace CanEditor.Tests
                 TestUtil.Click(all, "grayTileCustom1");                     // All items ON, every page
                 int allNum = int.Parse(signals.Text.Split('/')[0]);
                 MouseClick(TestUtil.Field<Control>(all, "buttonTabMoter_4_0"));
-                MouseClick(TestUtil.Field<Control>(all, "buttonDispAllOff"));  // Motor page OFF
+                var allOff = TestUtil.Field<Control>(all, "buttonDispAllOff");
+                int clicks = 0;
+                allOff.Click += (s, e) => clicks++;
+                MouseClick(allOff);                                             // Motor page OFF
+                Assert.Equal(1, clicks);
                 Assert.StartsWith((allNum - 24) + " /", signals.Text);
                 TestUtil.Confirm(true);
                 TestUtil.Click(all, "ButtonRefrection");
