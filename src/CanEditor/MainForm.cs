@@ -369,6 +369,7 @@ namespace CanEditor
         {
             HelpForm dlg = new HelpForm();
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void Open_Click(object sender, EventArgs e)

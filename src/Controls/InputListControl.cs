@@ -435,6 +435,7 @@ namespace CanEditor.Src.Controls
             {
                 Form dialog = new SubForms.WarningDialog(String.Table.StrTblIDErr.MaxSize);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
             UpdateItem();
         }
@@ -583,7 +584,7 @@ namespace CanEditor.Src.Controls
 
             ConfigCanInput.EItemType chType = input.GetItemType(e.RowIndex);
 
-            if (IsInvalidItem(input.GetStore(e.RowIndex), chType, (ItemID)e.ColumnIndex))
+            if (IsInvalidItem(input.GetStore(e.RowIndex), chType, id[e.ColumnIndex]))
             {
                 e.Value = "";
             }
@@ -833,6 +834,7 @@ namespace CanEditor.Src.Controls
             {
                 Form dialog = new SubForms.WarningDialog(String.Table.StrTblIDErr.MultipleChoice);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
         }
         private void RightMenuItemsUpside_Click(object sender, EventArgs e)
@@ -892,6 +894,7 @@ namespace CanEditor.Src.Controls
             {
                 Form dialog = new SubForms.WarningDialog(String.Table.StrTblIDErr.MultipleChoice);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
         }
         private void dataGrid1_EnabledChanged(object sender, EventArgs e)

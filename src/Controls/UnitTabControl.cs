@@ -103,6 +103,7 @@ namespace CanEditor.Src.Controls
             UnitIfaceSetting dialog = new UnitIfaceSetting();
             dialog.setVal();
             dialog.ShowDialog(this);
+            dialog.Dispose();
             this.unitIfView1.UpdateItem();
             ConfigCanOutMsg iConfG = MainForm.GetConfP().GetCanP().GetCanOutMsg();
             LgDtPW4001.ModeCAN_ iIfMode = MainForm.GetConfP().GetCanP().GetCanPort().GetInterface();

@@ -157,6 +157,7 @@ namespace CanEditor.Src.SubForms
                     Src.SubForms.WarningDialog dialog = new WarningDialog();
                     dialog.setFileErr(file.GetFileErr().ToString());
                     dialog.ShowDialog(this);
+                    dialog.Dispose();
                 }
 
             }

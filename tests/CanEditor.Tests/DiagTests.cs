@@ -40,6 +40,11 @@ namespace CanEditor.Tests
             {
                 dlg.Show();
                 var ctl = TestUtil.Field<DiagSubControl>(dlg, "diagSubControl1");
+                // [0xF431] Distance traveled since DTCs cleared: its standard value has two bytes.
+                TestUtil.Field<ComboBox>(ctl, "ComboBoxPreset").SelectedIndex = 4;
+                TestUtil.Click(ctl, "buttonCalcRate");
+                Assert.Equal(new[] { "2", "0", "1" }, new[] { TestUtil.Field<TextBox>(ctl, "TextBoxRetByte").Text,
+                    TestUtil.Field<TextBox>(ctl, "TextBoxRetStart").Text, TestUtil.Field<TextBox>(ctl, "TextBoxRetTerm").Text });
                 TestUtil.Field<ComboBox>(ctl, "ComboBoxPreset").SelectedIndex = (int)preset;
                 TestUtil.Click(ctl, "buttonCalcRate");
                 Assert.Equal("F49Ah", TestUtil.Field<TextBox>(ctl, "IDTextBox").Text);
@@ -64,6 +69,28 @@ namespace CanEditor.Tests
                 var ctl = TestUtil.Field<DiagSubControl>(dlg, "diagSubControl1");
                 Assert.Equal(ConfigCanDIAG.GetPresetStr(preset), TestUtil.Field<Label>(ctl, "labelErr").Text);
             }
+        }
+
+        [Fact]
+        public void AResponseIdOverTheStandardRangeIsRefusedOnceTheFormatTurnsStandard()
+        {
+            MainForm.GetConfP().ResetConfigCan();
+            var seen = new List<string>();
+            using (var dlg = new DiagSubForm(1, ConfigCanDIAG.DiagMeasType.J1979_2))
+            {
+                dlg.Show();
+                var ctl = TestUtil.Field<DiagSubControl>(dlg, "diagSubControl1");
+                var format = TestUtil.Field<ComboBox>(ctl, "comboBoxFormat");
+                TestUtil.Field<CheckBox>(ctl, "checkBoxAuto").Checked = false;
+                format.SelectedIndex = (int)ConfigCan.FrameFormat.ExtendedID;
+                TestUtil.Field<TextBox>(ctl, "textBoxPw").Text = "1000";
+                format.SelectedIndex = (int)ConfigCan.FrameFormat.StandardID;
+                TestUtil.OnWarning(seen.Add);
+                TestUtil.Click(dlg, "OkBtn");
+                Assert.True(dlg.Visible);
+            }
+            Assert.Equal(new[] { StrLib.GetStrErr(StrTblIDErr.InvalidValue) }, seen);
+            Assert.Equal(0x7E8u, Can().GetCanDIAG().GetIDtoPw(1));
         }
 
         [Fact]

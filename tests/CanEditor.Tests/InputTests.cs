@@ -246,8 +246,9 @@ namespace CanEditor.Tests
                 " SG_ Torque : 7|16@0- (0.1,-100) [-3376|3176] \"Nm\" X\n" +
                 " SG_ Curr : 23|12@0+ (0.05,0) [0|204] \"A\" X\n");
             string cwd = Environment.CurrentDirectory;
-            // ImportControl looks the converter up in the current directory; the build puts it beside the tests.
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The file dialog may leave the current directory at the file's folder; the converter
+            // is found beside the program all the same (the build puts it beside the tests).
+            Environment.CurrentDirectory = Path.GetTempPath();
             try
             {
                 using (var host = new Form())

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -783,12 +782,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         }
 
         /// <summary>
-        /// Converts a DBC file with the external DbcConverter.exe, looked up relative to the
-        /// current directory, then parses the CSV it writes.
+        /// Converts a DBC file with the external DbcConverter.exe, looked up in the program's
+        /// folder, then parses the CSV it writes.
         /// </summary>
         private void LoadDbcFile()
         {
-            if (!System.IO.File.Exists("DbcConverter.exe"))
+            string cdirPath = AppDomain.CurrentDomain.BaseDirectory;
+
+            if (!System.IO.File.Exists(Path.Combine(cdirPath, "DbcConverter.exe")))
             {
                 WarningDialog warningDialog = new WarningDialog(StrTblIDErr.NotFindApp);
                 warningDialog.ShowDialog(this);
@@ -805,9 +806,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             ms_PathBackUp = textBoxPath.Text;
             System.Diagnostics.ProcessStartInfo psInfo = new System.Diagnostics.ProcessStartInfo();
 
-            string cdirPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-
-            psInfo.FileName = "DbcConverter.exe";
+            psInfo.FileName = Path.Combine(cdirPath, "DbcConverter.exe");
 
             string outputPath = FileIo.GetDefaultDbcToCsvFullPath();
 
@@ -832,6 +831,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 WarningDialog warningDialog = new WarningDialog(StrTblIDErr.ReadFailed);
                 warningDialog.ShowDialog(this);
             }
+            p.Dispose();
 
             // 中間ファイルの削除
             if (System.IO.File.Exists(outputPath))
@@ -1319,6 +1319,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The dialog is modal. UpdateItem then reads the filter settings back from ConfigBase.
             FilterForm form = new FilterForm();
             form.ShowDialog(this);
+            form.Dispose();
 
             // データ更新
             UpdateItem(true);

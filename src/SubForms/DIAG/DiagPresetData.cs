@@ -39,7 +39,7 @@ namespace CanEditor.Src.SubForms.DIAG
             new DiagPreset(0x0C, "Engine RPM", "rpm", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "2", "0", "1", "0.25", "0"),//2
             new DiagPreset(0x0D, "Vehicle Speed Sensor", "km/h", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "1", "0", "0", "1", "0"),//3
             new DiagPreset(0x30, "Number of warm-ups since DTCs cleared", "cycle", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "1", "0", "0", "1", "0"),//4
-            new DiagPreset(0x31, "Distance traveled since DTCs cleared", "km", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "1", "0", "0", "1", "0"),//5
+            new DiagPreset(0x31, "Distance traveled since DTCs cleared", "km", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "2", "0", "1", "1", "0"),//5
             new DiagPreset(0x42, "Control module voltage", "V", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "2", "0", "1", "0.001", "0"),//6
             new DiagPreset(0x46, "Ambient Air Temperature", "celsius", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "1", "0", "0", "1", "-40"),//7
             new DiagPreset(0x5B, "Hybrid Battery Pack Remaining Charge", "%", ConfigCanInput.EEndianType.Motorola_Big, ConfigCanInput.EValType.Unsigned, "1", "0", "0", "0.392157", "0"),//8

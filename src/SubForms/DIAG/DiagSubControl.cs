@@ -921,6 +921,7 @@ namespace CanEditor.Src.SubForms.DIAG
         private void comboBoxFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             IDTextBoxEcu_TextChanged(sender, e);
+            textBoxPw_TextChanged(sender, e);
         }
 
         /// <summary>

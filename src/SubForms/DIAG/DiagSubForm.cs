@@ -38,6 +38,7 @@ namespace CanEditor.Src.SubForms.DIAG
             {
                 var dialog = new WarningDialog( StrTblIDErr.InvalidValue);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
         }
 
