@@ -10,6 +10,7 @@
 // a settings file saved by the editor with its default settings.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -150,12 +151,8 @@ namespace Instrument
                     {
                         data = s_File;
                     }
-                    var reply = new MemoryStream();
-                    byte[] head = Encoding.ASCII.GetBytes(data.Length + ",\x02");
-                    reply.Write(head, 0, head.Length);
-                    reply.Write(data, 0, data.Length);
-                    reply.WriteByte(0x03);
-                    net.Write(reply.ToArray(), 0, (int)reply.Length);
+                    byte[] reply = Encoding.ASCII.GetBytes(data.Length + ",\x02").Concat(data).Concat(new byte[] { 0x03 }).ToArray();
+                    net.Write(reply, 0, reply.Length);
                     break;
             }
         }

@@ -36,7 +36,7 @@ namespace CanEditor.Tests
             Click(Field<Control>(owner, field));
         }
 
-        /// <summary>Raises a protected event method (OnMouseClick, OnMouseUp, OnCellContentClick) as the user's click does.</summary>
+        /// <summary>Raises a protected event method (OnMouseUp, OnCellContentClick) as the user's click does.</summary>
         public static void Raise(object target, Type type, string method, EventArgs e)
         {
             type.GetMethod(method, Any).Invoke(target, new object[] { e });
