@@ -346,7 +346,7 @@ namespace CanEditor.Src.Config
         {
             m_DtBase.Rows[0][m_ColDbcChRng] = chRng;
         }
-        public static string GetDbcChRngr(LgDt.OnOff target)
+        public static string GetDbcChRngStr(LgDt.OnOff target)
         {
             string result = "";
             switch (target) {
@@ -368,7 +368,7 @@ namespace CanEditor.Src.Config
         {
             m_DtBase.Rows[0][m_ColDbcCode] = dbcCode;
         }
-        public static string GetDbcCoder(DbcCode target)
+        public static string GetDbcCodeStr(DbcCode target)
         {
             string result = "";
             switch (target) {
@@ -406,7 +406,7 @@ namespace CanEditor.Src.Config
         {
             m_DtBase.Rows[0][m_ColSeries] = series;
         }
-        public static string GetSeriesStrt(ESeries target)
+        public static string GetSeriesStr(ESeries target)
         {
             string result = "";
             if (target == ESeries.PW4001s) {
