@@ -428,12 +428,11 @@ namespace CanEditor.Src.Config
         /// </summary>
         public void SetRatio(int no, double val)
         {
-            double val2 = val;
-            // val2 is both the input and the ref output, so the stored value is whatever
+            // val is both the input and the ref output, so the stored value is whatever
             // TransDigit leaves in it.
-            StrParse.TransDigit(val2, ref val2, 11);
+            StrParse.TransDigit(val, ref val, 11);
 
-            m_DIAGTbl.Rows[no][m_ColFactor] = val2;
+            m_DIAGTbl.Rows[no][m_ColFactor] = val;
         }
         public static string GetRatioStr(double target)
         {
@@ -451,10 +450,9 @@ namespace CanEditor.Src.Config
         /// </summary>
         public void SetOffset(int no, double val)
         {
-            double val2 = val;
-            StrParse.TransDigit(val2, ref val2, 11); 
+            StrParse.TransDigit(val, ref val, 11); 
 
-            m_DIAGTbl.Rows[no][m_ColOffset] = val2;
+            m_DIAGTbl.Rows[no][m_ColOffset] = val;
 
         }
         public static string GetOffsetStr(double target)

@@ -424,9 +424,8 @@ namespace CanEditor.Src.Config
     {
       // The value is rounded to kDbcValidDigit (11) significant digits before storing, so a read
       // back may differ from what was passed in.
-      double num = ratio;
-      StrParse.TransDigit(num, ref num, ConfigCanInput.kDbcValidDigit);
-      this.m_InputTbl.Rows[no][ConfigCanInput.m_ColRatio] = (object) num;
+      StrParse.TransDigit(ratio, ref ratio, ConfigCanInput.kDbcValidDigit);
+      this.m_InputTbl.Rows[no][ConfigCanInput.m_ColRatio] = (object) ratio;
     }
 
     public static string GetRatioStr(double target)
@@ -443,9 +442,8 @@ namespace CanEditor.Src.Config
     public void SetOffset(int no, double offset)
     {
       // The same 11-digit rounding as SetRatio.
-      double num = offset;
-      StrParse.TransDigit(num, ref num, ConfigCanInput.kDbcValidDigit);
-      this.m_InputTbl.Rows[no][ConfigCanInput.m_ColOffset] = (object) num;
+      StrParse.TransDigit(offset, ref offset, ConfigCanInput.kDbcValidDigit);
+      this.m_InputTbl.Rows[no][ConfigCanInput.m_ColOffset] = (object) offset;
     }
 
     public static string GetOffsetStr(double target)
