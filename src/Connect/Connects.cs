@@ -303,7 +303,7 @@ namespace CanEditor.Src.Connect
             {
                 case ConfigBase.EIfTypes.LAN:
                     m_IfType = ConfigBase.EIfTypes.LAN;
-                    m_IsConnected = m_Lan.Connect2();
+                    m_IsConnected = m_Lan.Connect();
                     break;
                 case ConfigBase.EIfTypes.USB:
                     m_IfType = ConfigBase.EIfTypes.USB;

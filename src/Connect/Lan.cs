@@ -24,7 +24,7 @@ namespace CanEditor.Src.Connect
         int statusCount = 0;
         byte[] setFile = null;
 
-        int curernt = 0;
+        int current = 0;
         int fileSize = 0;
         int m_headPos = 0;
         public Lan()
@@ -32,14 +32,14 @@ namespace CanEditor.Src.Connect
 
         }
 
-        public byte[] GerRcvBuff()
+        public byte[] GetRcvBuff()
         {
             return this.m_RcvBuffer;
         }
 
         public string GetRcvLine()
         {
-            string tmp = Encoding.GetEncoding("shift-jis").GetString(this.GerRcvBuff());
+            string tmp = Encoding.GetEncoding("shift-jis").GetString(this.GetRcvBuff());
 
             if (tmp.Contains("\n"))
             {
@@ -72,7 +72,7 @@ namespace CanEditor.Src.Connect
                 if (isRecieveFile == true)
                 {
                     RecieveSetFile(rcvSize);
-                    if ((isRecieveFile == false) && (curernt == fileSize))
+                    if ((isRecieveFile == false) && (current == fileSize))
                     {
                         CanEditor.Src.File.LoadConfig loadConfig = new CanEditor.Src.File.LoadConfig();
                         MainForm.configPath = loadConfig.getConfigPath(setFile);
@@ -92,7 +92,7 @@ namespace CanEditor.Src.Connect
                 }
             }
         }
-        public bool Connect2()
+        public bool Connect()
         {
             bool retVal = false;
 
@@ -285,14 +285,14 @@ namespace CanEditor.Src.Connect
                         }
 
                         // Get File Data
-                        var num = Math.Min(byteSize - offset, fileSize - curernt);
+                        var num = Math.Min(byteSize - offset, fileSize - current);
                         if (0 < num)
                         {
-                            Array.Copy(m_RcvBuffer, offset, setFile, curernt, num);
-                            curernt += num;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(m_RcvBuffer, offset, setFile, current, num);
+                            current += num;
+                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                         }
-                        if (fileSize <= curernt)
+                        if (fileSize <= current)
                         {
                             isRecieveFile = false;
                             return true;
@@ -302,20 +302,20 @@ namespace CanEditor.Src.Connect
                 // Get File Data
                 case "1":
                     {
-                        int chkVal = curernt + byteSize;
+                        int chkVal = current + byteSize;
                         if (fileSize < chkVal)
                         {
-                            Array.Copy(m_RcvBuffer, 0, setFile, curernt, fileSize - curernt);
-                            curernt = fileSize;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(m_RcvBuffer, 0, setFile, current, fileSize - current);
+                            current = fileSize;
+                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                             isRecieveFile = false;
                             return true;
                         }
                         else
                         {
-                            Array.Copy(m_RcvBuffer, 0, setFile, curernt, byteSize);
-                            curernt += byteSize;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize);
+                            current += byteSize;
+                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                         }
                         return true;
                     }
@@ -329,7 +329,7 @@ namespace CanEditor.Src.Connect
         {
             isRecieveFile = true;
             statusCount = 0;
-            curernt = 0;
+            current = 0;
             m_headPos = 0;
             for (int i = 0; i < m_RcvHeader.Length; i++)
             {
