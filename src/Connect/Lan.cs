@@ -17,7 +17,7 @@ namespace CanEditor.Src.Connect
 
         private bool m_IsProcessing = false;
 
-        private byte[] m_RcvBuffer { get; } = new byte[4096];
+        private byte[] m_RcvBuffer { get; } = new byte[Constants.BufferSize];
         private byte[] m_RcvHeader { get; } = new byte[16384];
 
         bool isRecieveFile = false;
@@ -197,7 +197,7 @@ namespace CanEditor.Src.Connect
 
         public void Search()
         {
-            IPEndPoint ep = new IPEndPoint(IPAddress.Any, 6866);
+            IPEndPoint ep = new IPEndPoint(IPAddress.Any, Constants.UdpPort);
 
             // Create Udp Datagram Socket...
             try
@@ -215,7 +215,7 @@ namespace CanEditor.Src.Connect
             {
                 var txmsg = Connects.GetCmdHandshake();
                 this.m_IsProcessing = true;
-                this.m_UdpSck.Send(txmsg, txmsg.Length, ConfigurationManager.AppSettings["SearchAddress"], 6866);
+                this.m_UdpSck.Send(txmsg, txmsg.Length, ConfigurationManager.AppSettings["SearchAddress"], Constants.UdpPort);
                 Thread.Sleep(3000);
                 this.m_IsProcessing = false;
                 this.m_UdpSck.BeginReceive(new AsyncCallback(UdpRcvCallBack), null);
