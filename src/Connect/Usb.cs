@@ -30,7 +30,7 @@ namespace CanEditor.Src.Connect
         private bool isRecieveFile = false;
         byte[] setFile = null;
 
-        int m_CurerntPos = 0;
+        int m_CurrentPos = 0;
         int m_FileSize = 0;
         int m_TotalSize = 0;
         int m_DataTop = 0;
@@ -345,31 +345,31 @@ namespace CanEditor.Src.Connect
         {
             bool retVal = false;
 
-            if (m_Work.Length - m_CurerntPos < byteSize)
+            if (m_Work.Length - m_CurrentPos < byteSize)
             {
                 return false;
             }
-            Array.Copy(message, 0, m_Work, m_CurerntPos, byteSize);
+            Array.Copy(message, 0, m_Work, m_CurrentPos, byteSize);
             if (m_FileSize == 0)
             {
                 m_FileSize = GetFileSize(ref m_Work);
             }
-            m_CurerntPos += byteSize;
+            m_CurrentPos += byteSize;
 
-            if ((0 < m_FileSize) && (m_TotalSize == m_CurerntPos))
+            if ((0 < m_FileSize) && (m_TotalSize == m_CurrentPos))
             {
                 retVal = true;
                 setFile = new byte[m_FileSize];
                 Array.Copy(m_Work, m_DataTop, setFile, 0, m_FileSize);
             }
-            DataExchange.SetProgress((int)((double)m_CurerntPos / (double)m_TotalSize * 100));
+            DataExchange.SetProgress((int)((double)m_CurrentPos / (double)m_TotalSize * 100));
             return retVal;
         }
 
         public void setIsRecieve()
         {
             isRecieveFile = true;
-            m_CurerntPos = 0;
+            m_CurrentPos = 0;
             m_FileSize = 0;
             m_TotalSize = 0;
             m_DataTop = 0;
