@@ -501,9 +501,7 @@ namespace CanEditor.Src.Connect
             }
             m_IfType = ConfigBase.EIfTypes.LAN;
 
-            // Round-trips the int through a string; the value is unchanged.
-            int intLanPort = int.Parse(LanPort.ToString());
-            m_IsConnected = m_Lan.ConnectCheck(dn, intLanPort);
+            m_IsConnected = m_Lan.ConnectCheck(dn, LanPort);
 
             return m_IsConnected && getInfo();
         }

@@ -136,8 +136,7 @@ namespace CanEditor.Src.Connect
             bool retVal = false;
 
             // Connection Initialize
-            ushort portNo = port;
-            string strPort = "COM" + portNo.ToString();
+            string strPort = "COM" + port.ToString();
 
             this.m_port.PortName = strPort;
             this.m_port.BaudRate = 256000;
