@@ -175,20 +175,20 @@ namespace CanEditor.Src.Connect
             int limit = data.Length - 1;
 
             //  有効な文字数
-            int vaildCnt = 0;
+            int validCnt = 0;
             for (int i = 0; i < limit; ++i)
             {
                 //  改行コードが来たら (a CR as the last byte has no LF after it)
                 if (data[i + 1] == 13 && i + 2 < data.Length && data[i + 2] == 10)
                 {
                     //  終端としてインクリメント
-                    vaildCnt = i + 1;
+                    validCnt = i + 1;
                     break;
                 }
                 else if (data[i + 1] == 10)
                 {
                     //  終端としてインクリメント
-                    vaildCnt = i + 1;
+                    validCnt = i + 1;
                 }
             }
 
@@ -196,10 +196,10 @@ namespace CanEditor.Src.Connect
             string target = ":IDN BRILAVEL,PW4001";
 
             // Only replies longer than the fixed prefix are parsed; anything else adds no row.
-            if (target.Length < vaildCnt)
+            if (target.Length < validCnt)
             {
-                byte[] validData = new byte[vaildCnt];
-                Array.Copy(data, validData, vaildCnt);
+                byte[] validData = new byte[validCnt];
+                Array.Copy(data, validData, validCnt);
                 //  utf8に戻してPW4001に含まれるかどうか判定
                 string checkStr = System.Text.Encoding.UTF8.GetString(validData);
                 if (checkStr.StartsWith(target))
