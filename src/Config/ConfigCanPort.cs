@@ -96,7 +96,7 @@ namespace CanEditor.Src.Config
         {
             m_DtCanPort.Rows[0][m_ColIso] = iso;
         }
-        public static string GetIofStr(bool target)
+        public static string GetIsoStr(bool target)
         {
             string result = "";
             if (target) {

@@ -15,7 +15,7 @@ namespace CanEditor.Src.Controls
         public void UpdateItem() {
             ConfigCanPort port = MainForm.GetConfP().GetCanP().GetCanPort();
             P1Iface.Text = getInterface(port.GetInterface());
-            P1Iso.Text = ConfigCanPort.GetIofStr(port.GetISO());
+            P1Iso.Text = ConfigCanPort.GetIsoStr(port.GetISO());
 
             P1Term.Text = ConfigCanPort.GetTerminatorStr(port.GetTerminator());
             // Sample points are stored in tenths of a percent; dividing by a double keeps the

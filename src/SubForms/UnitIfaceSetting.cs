@@ -19,8 +19,8 @@ namespace CanEditor.Src.SubForms
                 comboBoxMode.Items.Add(ConfigCanPort.GetInterfaceStr(i));
             }
             // Index 0 = OFF, 1 = ON.
-            comboBoxIso.Items.Add(ConfigCanPort.GetIofStr(false));
-            comboBoxIso.Items.Add(ConfigCanPort.GetIofStr(true));
+            comboBoxIso.Items.Add(ConfigCanPort.GetIsoStr(false));
+            comboBoxIso.Items.Add(ConfigCanPort.GetIsoStr(true));
             comboBoxTerm.Items.Add(ConfigCanPort.GetTerminatorStr(false));
             comboBoxTerm.Items.Add(ConfigCanPort.GetTerminatorStr(true));
             for (LgDtPW4001.FDDataSpeedCAN_ i = 0; i < LgDtPW4001.FDDataSpeedCAN_.Num; i++)
