@@ -182,8 +182,7 @@ namespace CanEditor.Src.Config
         }
         public static string GetSampPointStr(short target)
         {
-            string result = (target / 10.0f).ToString("F1");
-            return result;
+            return (target / 10.0f).ToString("F1");
         }
         public FDDataSpeedCAN_ GetDataBitrate()
         {
@@ -240,8 +239,7 @@ namespace CanEditor.Src.Config
         }
         public static string GetDataSampPointStr(short target)
         {
-            string result = (target / 10.0f).ToString("F1");
-            return result;
+            return (target / 10.0f).ToString("F1");
         }
 
 

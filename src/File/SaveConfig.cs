@@ -53,8 +53,7 @@ namespace CanEditor.Src.File
 
         public static FileIo.EFileErr ExecSaveDbc(string path)
         {
-            FileIo.EFileErr ret = CreateDbcFile.SaveDbcFile(path);
-            return ret;
+            return CreateDbcFile.SaveDbcFile(path);
             
         }
 
