@@ -357,7 +357,7 @@ namespace CanEditor.Src.Config
         /// <summary>
         /// The ID slot pos gets under SetIdAll (counted as sent).
         /// </summary>
-        public static uint GetConvIdStr(LgDtPW4001.ModeCAN_ mode, uint startId, int pos)
+        public static uint GetConvId(LgDtPW4001.ModeCAN_ mode, uint startId, int pos)
         {
             ConfigCanOutMsg conf = MainForm.GetConfP().GetCanP().GetCanOutMsg();
             int count = 0;
@@ -488,7 +488,7 @@ namespace CanEditor.Src.Config
         /// <summary>
         /// Number of slots that are output (and not OFF)
         /// </summary>
-        public static int GetOutpuNum()
+        public static int GetOutputNum()
         {
             bool isTime = false;
             return CalcSignalNum(ref isTime);

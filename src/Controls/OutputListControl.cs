@@ -498,7 +498,7 @@ namespace CanEditor.Src.Controls
             // interval allows fewer signals than are currently output, the status becomes
             // OverItems.
             int maxSig = OutputFormPw.GetSigMax((int)MainForm.GetConfP().GetCanP().GetCanOutMsg().GetInterval(true));
-            int out_num = ConfigCanOutMsg.GetOutpuNum();
+            int out_num = ConfigCanOutMsg.GetOutputNum();
 
             if (maxSig < out_num)
             {

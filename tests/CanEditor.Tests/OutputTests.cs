@@ -75,7 +75,7 @@ namespace CanEditor.Tests
             conf.SetIdAll(LgDtPW4001.ModeCAN_.CAN, 0x7FE);
             // Sent slots 0,3 | 4,5 | 6,7 share an ID each; 0x7FF + 1 wraps to 1.
             Assert.Equal(new uint[] { 0x7FE, 0, 0, 0x7FE, 0x7FF, 0x7FF, 1, 1, 2 }, Ids(conf, 9));
-            Assert.Equal(1u, ConfigCanOutMsg.GetConvIdStr(LgDtPW4001.ModeCAN_.CAN, 0x7FE, 7));
+            Assert.Equal(1u, ConfigCanOutMsg.GetConvId(LgDtPW4001.ModeCAN_.CAN, 0x7FE, 7));
 
             conf.SetIdAll(LgDtPW4001.ModeCAN_.FD_ISO, 0x100);
             // 16 per ID: slots 0 and 3..17, then 18.

@@ -1169,7 +1169,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			StrParse.ToNum(idTxt, ref hexBuf, NumberStyles.HexNumber);
 			// The displayed ID is derived from the start ID, the port interface and this entry's
 			// position.
-			uint id = ConfigCanOutMsg.GetConvIdStr(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface(), hexBuf, pos);
+			uint id = ConfigCanOutMsg.GetConvId(MainForm.GetConfP().GetCanP().GetCanPort().GetInterface(), hexBuf, pos);
 			labelID.Text = LibControl.GetHexFooter(id);
 		}
 
