@@ -23,8 +23,8 @@ namespace CanEditor.Src.Config
 
         /// <summary>
         /// Measurement items. The value order is the sort order of the item pages and the order of
-        /// the table rows below. UDF1..UDF20 and CAN1..CAN20 keep their fixed codes (item - 549,
-        /// item - 796 index the 20 user-defined functions and the 20 CAN inputs).
+        /// the table rows below. UDF1..UDF20 and CAN1..CAN20 keep their fixed codes (item - UDF1,
+        /// item - CAN1 index the 20 user-defined functions and the 20 CAN inputs).
         /// </summary>
         public enum CalcItemType : short
         {
@@ -422,13 +422,13 @@ namespace CanEditor.Src.Config
         {
             if (IsUdfCalcType(item))
             {
-                int no = (short)item - 549;
+                int no = item - CalcItemType.UDF1;
                 string name = MainForm.GetConfP().GetPw4001P().GetUdfName(no);
                 return isFull ? "UDF" + (no + 1).ToString() + "_" + name : name;
             }
             if (IsCanCalcType(item))
             {
-                int no = (short)item - 796;
+                int no = item - CalcItemType.CAN1;
                 string name = MainForm.GetConfP().GetCanP().GetCanInput().GetSigName(no);
                 return isFull ? "CAN" + (no + 1).ToString() + "_" + name : name;
             }
@@ -447,11 +447,11 @@ namespace CanEditor.Src.Config
         {
             if (IsUdfCalcType(item))
             {
-                return MainForm.GetConfP().GetPw4001P().GetUdfUnit((short)item - 549);
+                return MainForm.GetConfP().GetPw4001P().GetUdfUnit(item - CalcItemType.UDF1);
             }
             if (IsCanCalcType(item))
             {
-                return MainForm.GetConfP().GetCanP().GetCanInput().GetUnit((short)item - 796);
+                return MainForm.GetConfP().GetCanP().GetCanInput().GetUnit(item - CalcItemType.CAN1);
             }
             return CalcItemStrings[(short)item, 2];
         }
