@@ -336,7 +336,7 @@ namespace CanEditor.Src.Config
         /// </summary>
         public static int GetSendItemNumInID(LgDtPW4001.ModeCAN_ mode)
         {
-            return (byte)mode == 0 ? 2 : 16;
+            return mode == LgDtPW4001.ModeCAN_.CAN ? 2 : 16;
         }
 
         /// <summary>

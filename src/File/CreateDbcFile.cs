@@ -28,7 +28,7 @@ namespace CanEditor.Src.File
             ConfigCanOutMsg outMsg = can.GetCanOutMsg();
             bool isExt = (outMsg.GetFormat() == LgDtPW4001.FormatCAN_.Extension);
             bool isBig = (outMsg.GetEndian() == LgDtPW4001.ByteOrderCAN_.Big);
-            int dlc = ((byte)can.GetCanPort().GetInterface() == 0) ? 8 : 64;
+            int dlc = (can.GetCanPort().GetInterface() == LgDtPW4001.ModeCAN_.CAN) ? 8 : 64;
 
             //ID毎に出力項目をまとめる
             List<uint> ids = new List<uint>();
