@@ -15,8 +15,7 @@ namespace CanEditor.Src.Config
   public class ConfigCanEvent
   {
     /// <summary>
-    /// Upper bound on user frames. ConfigReset uses its own literal 20, so changing this constant
-    /// alone does not change how many rows are created.
+    /// Upper bound on user frames, and the number of rows ConfigReset creates.
     /// </summary>
     public const byte kMaxNumUserFrame = 20;
     public const string m_ColEnable = "Enable";
@@ -92,7 +91,7 @@ namespace CanEditor.Src.Config
     public void ConfigReset()
     {
       this.m_PrgTbl.Clear();
-      int num = 20;
+      int num = ConfigCanEvent.kMaxNumUserFrame;
       for (int frame = 0; frame < num; ++frame)
         this.AddInitRow(frame);
     }

@@ -149,7 +149,7 @@ namespace CanEditor.Src.Config
     {
       // Clear keeps the column schema. The table always ends with exactly 20 default rows.
       this.m_InputTbl.Clear();
-      int num = 20;
+      int num = (int) All.CanChNum.InputCh;
       for (int no = 0; no < num; ++no)
         this.AddInitRow(no);
     }
