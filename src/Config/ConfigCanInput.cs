@@ -431,7 +431,7 @@ namespace CanEditor.Src.Config
     public static string GetRatioStr(double target)
     {
       // Shows the value with 11 digits, matching the rounding applied in SetRatio.
-      return StrParse.GetDigitStr(target, 11);
+      return StrParse.GetDigitStr(target, ConfigCanInput.kDbcValidDigit);
     }
 
     public double GetOffset(int no)
@@ -448,7 +448,7 @@ namespace CanEditor.Src.Config
 
     public static string GetOffsetStr(double target)
     {
-      return StrParse.GetDigitStr(target, 11);
+      return StrParse.GetDigitStr(target, ConfigCanInput.kDbcValidDigit);
     }
 
     public LgDtPW4001.InputItemCAN_ GetDiagReqNo(int no)
