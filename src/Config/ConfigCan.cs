@@ -94,14 +94,14 @@ namespace CanEditor.Src.Config
         // Other action for CAN
         public static uint GetIdMax(FrameFormat format)
         {
-            uint outputVal = 0x7FF;
+            uint outputVal = (uint)Constants.EId.Max;
             switch (format)
             {
                 case FrameFormat.StandardID:
-                    outputVal = 0x7FF;
+                    outputVal = (uint)Constants.EId.Max;
                     break;
                 case FrameFormat.ExtendedID:
-                    outputVal = 0x1FFFFFFF;
+                    outputVal = (uint)Constants.EId.ExpMax;
                     break;
             }
             return outputVal;

@@ -257,16 +257,16 @@ namespace CanEditor.Src.File
                         // IDs up to 0x7FF fit a standard frame, so the row is written twice: once
                         // with the plain ID and once with bit 31 set as the extended form. Larger
                         // IDs produce only the extended row.
-                        if (0x7FF >= m_ID) {   //standardID
+                        if ((uint)Constants.EId.Max >= m_ID) {   //standardID
                             WriteOneLine(targetFile);
                             // Bit 31 marks the ID as extended in the CSV. For example, 0x123
                             // becomes 0x80000123, which is written as the decimal string
                             // 2147483939.
-                            m_ID = (uint)(0x80000000u | m_ID);  //extendedID化
+                            m_ID = (uint)Constants.EId.ExpBit | m_ID;  //extendedID化
                             WriteOneLine(targetFile);
                         }
                         else {   //extendedID
-                            m_ID = (uint)(0x80000000u | m_ID);  //extendedID化
+                            m_ID = (uint)Constants.EId.ExpBit | m_ID;  //extendedID化
                             WriteOneLine(targetFile);
                         }
                     }
