@@ -12,7 +12,7 @@ namespace CanEditor.Src.Config
             Min = 0,
             Max = 1,
             Num = 2,
-            Default = (sbyte)Min,
+            Default = Min,
             StandardID = 0,
             ExtendedID = 1
         };

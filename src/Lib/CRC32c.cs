@@ -50,7 +50,7 @@ namespace CanEditor.Src.Lib {
         public void Update(byte[] data, int offset, int length) {
             for (int i = offset; i < offset + length; i++) {
                 byte ind = (byte)(crc ^ data[i]);
-                crc = (uint)((crc >> 8) ^ Table[ind]);
+                crc = (crc >> 8) ^ Table[ind];
             }
         }
 
