@@ -32,7 +32,7 @@ namespace CanEditor.Src.File
                                 = "CRC32";      //Check値
             byte[] reserved     = new byte[16];
             string FormatVer    = "190805";
-            string EditSeries   = GeCesHeaderSeries(false);//CES Series ファイルの本体機種
+            string EditSeries   = GetCesHeaderSeries(false);//CES Series ファイルの本体機種
             string UVersion     = "V1.00";
             string MachineNo    = "AABBCCDDEEFF";//製造番号
             string FileId2      = "CONFCAN";
@@ -234,7 +234,7 @@ namespace CanEditor.Src.File
             return FileIo.EFileErr.NoErr;
         }
 
-        public static string GeCesHeaderSeries(bool isMain = false)
+        public static string GetCesHeaderSeries(bool isMain = false)
         {
             string ret;
 			if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)

@@ -164,7 +164,7 @@ namespace CanEditor.Src.File.ConvertFile {
 
             //file
             Memory.StrCpyAscii(kAppHeader, pApp->m_AppFile.m_header, 4);
-            Memory.StrCpyAscii(CreateCesFile.GeCesHeaderSeries(), pApp->m_AppFile.m_modelName, 12);
+            Memory.StrCpyAscii(CreateCesFile.GetCesHeaderSeries(), pApp->m_AppFile.m_modelName, 12);
             pApp->m_AppFile.m_fileSize = size;
             pApp->m_AppFile.m_fileVersion = kAppVersion;
 
