@@ -85,7 +85,7 @@ namespace CanEditor.Src.File
             string sectionStrCommon     = "SYSTEM_COMMON";
             string sectionStrMisc        = "SYSTEM_MISC";
             string sectionStrUdf        = "SYSTEM_UDF";
-            string secttionCanApp       = "CAN_EDITOR";
+            string sectionStrCanApp     = "CAN_EDITOR";
                    //相対アドレス
             string SecOfsCan            = "00000200";
             string SecOfsCommon         = "00001800";
@@ -154,7 +154,7 @@ namespace CanEditor.Src.File
 			Array.Copy(tmpByte, 0, dst, 272, tmpByte.Length);
 			/// App
 			/// id
-			tmpByte = System.Text.Encoding.ASCII.GetBytes(secttionCanApp);
+			tmpByte = System.Text.Encoding.ASCII.GetBytes(sectionStrCanApp);
 			Array.Copy(tmpByte, 0, dst, 288, tmpByte.Length);
 
 			/// 相対アドレス
@@ -179,15 +179,15 @@ namespace CanEditor.Src.File
 
         private void SaveCesFileSectionAll(string fullPath)
         {
-            DtToCes csvData = new DtToCes();
+            DtToCes cesData = new DtToCes();
 
-            FileIo.WriteBin(fullPath, csvData.GetSysCanData(m_Pw4001SectionSize[0])         , true);
-            FileIo.WriteBin(fullPath, csvData.GetSysComData(m_Pw4001SectionSize[1])        , true);
-            FileIo.WriteBin(fullPath, csvData.GetSysMiscData(m_Pw4001SectionSize[2])        , true);
-            FileIo.WriteBin(fullPath, csvData.GetSysUdfData(m_Pw4001SectionSize[3])         , true);
+            FileIo.WriteBin(fullPath, cesData.GetSysCanData(m_Pw4001SectionSize[0])         , true);
+            FileIo.WriteBin(fullPath, cesData.GetSysComData(m_Pw4001SectionSize[1])        , true);
+            FileIo.WriteBin(fullPath, cesData.GetSysMiscData(m_Pw4001SectionSize[2])        , true);
+            FileIo.WriteBin(fullPath, cesData.GetSysUdfData(m_Pw4001SectionSize[3])         , true);
             
-            FileIo.WriteBin(fullPath, csvData.GetCanAppData(), true);
-            FillSectionBlock(fullPath, csvData.GetCanAppData().Length);
+            FileIo.WriteBin(fullPath, cesData.GetCanAppData(), true);
+            FillSectionBlock(fullPath, cesData.GetCanAppData().Length);
         }
 
 
