@@ -354,9 +354,9 @@ namespace CanEditor.Src.File
                 buf[byt] = 0;
             }
             //書き込まれてないファイル不足を防ぐ為、残りファイルサイズと比較して小さいほうを読み込みサイズとする
-            int readSizse = m_FileData.Length < pos + size ? m_FileData.Length - pos : size;
+            int readSize = m_FileData.Length < pos + size ? m_FileData.Length - pos : size;
 
-            Array.Copy(m_FileData, pos, buf, 0, readSizse);
+            Array.Copy(m_FileData, pos, buf, 0, readSize);
             //読み込んだサイズ分ポインタを進める
             pos = pos + size;
             //ファイルサイズを超えないように補正
