@@ -69,7 +69,7 @@ namespace CanEditor.Src.File
             m_ErrBit = 0;
             m_FileType = EFileType.Unknown;
             m_ExistUnitKind = false;
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnit; i++)
             {
                 m_UseCan[i] = LgDt.OnOff.Off;
             }
@@ -79,7 +79,7 @@ namespace CanEditor.Src.File
         readonly List<CheckFileInfo> m_CheckList = new List<CheckFileInfo>();
         public CheckFile()
         {
-            m_UseCan = new LgDt.OnOff[12];
+            m_UseCan = new LgDt.OnOff[LgDt.kMaxNumUnit];
             InitCheckFile();
         }
         public uint GetErrBit()
