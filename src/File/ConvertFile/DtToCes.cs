@@ -60,7 +60,7 @@ namespace CanEditor.Src.File.ConvertFile {
             byte* arrayP = (byte*)pUdf;
 
             int j = Marshal.SizeOf(typeof(FormCanMainPW4001.DtUdfOne));
-            for (int i = 0; i < 20; i++) {
+            for (int i = 0; i < FormCanMainPW4001.kMaxUdf; i++) {
                 SetUdfOne(i, (FormCanMainPW4001.DtUdfOne*)(arrayP + i * j));
             }
         }
