@@ -191,7 +191,7 @@ namespace CanEditor.Src.Lib {
             return ret;
         }
 
-        private static bool CheckBitPosBit(int dataLen, int sttBit) {
+        private static bool CheckBitPosBig(int dataLen, int sttBit) {
             bool ret = false;
             // A big-endian value must fit between sttBit and the end of its starting byte counted
             // from bit 0. For example, sttBit 10 gives checkLen 8+6=14.
@@ -211,7 +211,7 @@ namespace CanEditor.Src.Lib {
                 ret = CheckBitPosLittle(dataLen, sttBit);
             }
             else {
-                ret = CheckBitPosBit(dataLen, sttBit);
+                ret = CheckBitPosBig(dataLen, sttBit);
             }
             return ret;
         }
