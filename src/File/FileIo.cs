@@ -58,7 +58,7 @@ namespace CanEditor.Src.File
             return Path.Combine(GetFolder(), isAll ? "Default.ces" : "Send.ces");
         }
 
-        public static string GetDefaultDbcFIleFullPath()
+        public static string GetDefaultDbcFileFullPath()
         {
             return Path.Combine(GetFolder(), "Import.dbc");
         }

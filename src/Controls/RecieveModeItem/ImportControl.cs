@@ -796,7 +796,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 return;
             }
 
-            string inputPath = FileIo.GetDefaultDbcFIleFullPath();
+            string inputPath = FileIo.GetDefaultDbcFileFullPath();
 
             // The temporary copy is always written as Shift_JIS, which is why the caller sets
             // m_StrCode to shift-jis.
