@@ -117,7 +117,7 @@ namespace CanEditor.Src.CustomTool
         };
 
         private Brush[] foreColor;
-        private bool highlited;
+        private bool highlighted;
         private bool pressed;
 
         /// <summary>
@@ -190,13 +190,13 @@ namespace CanEditor.Src.CustomTool
 
         private void button_MouseEnter(object sender, EventArgs e)
         {
-            highlited = true;
+            highlighted = true;
             UpdateBitmap();
         }
 
         private void button_MouseLeave(object sender, EventArgs e)
         {
-            highlited = false;
+            highlighted = false;
             UpdateBitmap();
         }
 
@@ -259,7 +259,7 @@ namespace CanEditor.Src.CustomTool
                 return BitmapType.Pressed;
             }
 
-            if (highlited)
+            if (highlighted)
             {
                 return BitmapType.Highlighted;
             }
