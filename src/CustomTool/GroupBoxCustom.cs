@@ -31,12 +31,12 @@ namespace CanEditor.Src.CustomTool
             set { _borderColor = value; }
         }
 
-        public AutoScaleMode GetAutScaleMode()
+        public AutoScaleMode GetAutoScaleMode()
         {
             return this.AutoScaleMode;
         }
 
-        public void SetAutScaleMode(AutoScaleMode mode)
+        public void SetAutoScaleMode(AutoScaleMode mode)
         {
             AutoScaleMode = mode;
         }
