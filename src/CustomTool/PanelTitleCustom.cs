@@ -12,8 +12,8 @@ namespace CanEditor.Src.CustomTool {
         /// <summary>
         /// Horizontal placement of Title within the client area.
         /// </summary>
-        public StringAlignment titleAligment { get; set; }
-        public StringAlignment titleLineAligment { get; set; }
+        public StringAlignment TitleAlignment { get; set; }
+        public StringAlignment TitleLineAlignment { get; set; }
 
         protected override void OnPaint(PaintEventArgs e) {
             LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, ColorTop, ColorBottom, LinearGradientMode.Vertical);
@@ -27,9 +27,9 @@ namespace CanEditor.Src.CustomTool {
 
             StringFormat format = new StringFormat();
             //horizontal aligment
-            format.Alignment = titleAligment;            
+            format.Alignment = TitleAlignment;            
             //vertical aligment
-            format.LineAlignment = titleLineAligment;
+            format.LineAlignment = TitleLineAlignment;
 
             //font color
             SolidBrush brush2 = new SolidBrush(ColorFont);
