@@ -411,7 +411,7 @@ namespace CanEditor
             this.Theme = MetroFramework.MetroThemeStyle.Default;
             this.TransparencyKey = System.Drawing.SystemColors.ActiveBorder;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
-            this.Load += new System.EventHandler(this.MainFrom_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.Move += new System.EventHandler(this.MainForm_Move);
             this.metroPanel1.ResumeLayout(false);

@@ -100,7 +100,7 @@ namespace CanEditor
             }
         }
 		
-		private void MainFrom_Load(object sender, EventArgs e)
+		private void MainForm_Load(object sender, EventArgs e)
 		{
             // 各パネルの初期化等
             unitTabControl2.preLoad();
