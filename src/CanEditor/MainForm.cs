@@ -233,7 +233,7 @@ namespace CanEditor
             textBoxTitle.Text = GetConfP().GetBaseP().GetTitle();
         }
 
-        private void ExecDataExchante(bool isAct)
+        private void ExecDataExchange(bool isAct)
         {
             // A false return stops here with a connect failure, before any progress dialog is
             // shown.
@@ -290,7 +290,7 @@ namespace CanEditor
             // Clearing the path first means readConfigFile returns early when nothing was
             // received, instead of reloading an earlier temporary file.
             configPath = ""; // 受信時は常にクリア
-            ExecDataExchante(false);
+            ExecDataExchange(false);
             readConfigFile(configPath, true);
             UpdateItems();
         }
@@ -303,7 +303,7 @@ namespace CanEditor
             {
                 if (unitTabControl2.GetOutputStatus())
                 {
-                    ExecDataExchante(true);
+                    ExecDataExchange(true);
                 }
                 else
                 {
@@ -418,7 +418,7 @@ namespace CanEditor
             {
             case 0: // MASTER本体からデータ取得
                 configPath = ""; // 受信時は常にクリア
-                ExecDataExchante(false);
+                ExecDataExchange(false);
                 readConfigFile(configPath, true);
                 break;
             case 1: // ファイルからデータ取得
