@@ -237,8 +237,8 @@ namespace CanEditor
         {
             // A false return stops here with a connect failure, before any progress dialog is
             // shown.
-            bool isErrTimeout = g_Connect.ExecExchangeData(isAct, this);
-            if (!isErrTimeout)
+            bool isAccepted = g_Connect.ExecExchangeData(isAct, this);
+            if (!isAccepted)
             {
                 var warningDialog = new WarningDialog( StrTblIDErr.ConnectFail );
                 warningDialog.ShowDialog(this);
