@@ -17,7 +17,7 @@ namespace CanEditor.Src.Controls
             ByteOrder, ValType, InputType, Factor, Offset, Max, Min, DiagReqNo, DispMax, DispMin, Digit, DispFormat, DispColor, Threshold, Unknown, Num }
         /// <summary>
         /// Values are used as indices into metroContextMenu1.Items, so the Add calls in
-        /// CreatRightMenu must run in exactly this order, with the separator taking the Separation1
+        /// CreateRightMenu must run in exactly this order, with the separator taking the Separation1
         /// slot. DefaultColor is never added.
         /// </summary>
         public enum RightMenuID { Add = 0, OneUp, OneDown, Separation1, Sort, Patch, DefaultColor, Num};
@@ -149,7 +149,7 @@ namespace CanEditor.Src.Controls
             }
         }
 
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             if (IsPw4001(Name))
             {
@@ -190,7 +190,7 @@ namespace CanEditor.Src.Controls
 
             UpdateItem();
 
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         // static method

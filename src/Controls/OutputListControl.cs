@@ -95,13 +95,13 @@ namespace CanEditor.Src.Controls
 
             // The grid and its columns are built before the context menu is attached.
             OutputListControl_Load();
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         /// <summary>
         /// 右メニュー作成
         /// </summary>
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.OutMOutput));
             // Handlers are attached by index, so the menu items must keep the order Output,

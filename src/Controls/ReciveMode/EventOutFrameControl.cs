@@ -33,7 +33,7 @@ namespace CanEditor.Src.Controls.ReciveMode
         }
 
         /// <summary>
-        /// Values must match the order items are added to metroContextMenu1 in CreatRightMenu,
+        /// Values must match the order items are added to metroContextMenu1 in CreateRightMenu,
         /// since the handler is attached by this index.
         /// </summary>
         public enum RightMenuID
@@ -135,7 +135,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             // their header text.
             SetColunms();
             UpdateItem();
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         //--------------------
@@ -147,7 +147,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             InitItem();
         }
 
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             // Triggered on MouseUp instead of Click; the item index must equal RightMenuID.Copy.
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.IdRangeCopyExtended));    //選択範囲のIDをコピー
