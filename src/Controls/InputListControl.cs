@@ -69,7 +69,7 @@ namespace CanEditor.Src.Controls
         /// column when not editing on the PW layout, then Size, and only then binds the data table,
         /// so the bound columns come after these.
         /// </summary>
-        public static void SetInputListVieParam(ref CustomGrid grid, bool isPW4001, bool isEdit = true)
+        public static void SetInputListViewParam(ref CustomGrid grid, bool isPW4001, bool isEdit = true)
         {
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
@@ -184,7 +184,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         private void InputListControl_Load(object sender, EventArgs e)
         {
-            SetInputListVieParam(ref dataGrid1, IsPw4001(Name));
+            SetInputListViewParam(ref dataGrid1, IsPw4001(Name));
 
             m_Init = true;
 
@@ -194,7 +194,7 @@ namespace CanEditor.Src.Controls
         }
 
         // static method
-        public static void SetColunms(ref ItemID[] id, ref CustomGrid grid, string name, int offset = 0)
+        public static void SetColumns(ref ItemID[] id, ref CustomGrid grid, string name, int offset = 0)
         {
             // Column headers are rewritten to localized text below, so a second pass would no
             // longer match the English names. The early return keeps the first mapping, which
@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls
                         dataGrid1[1, i].Value = "";
                     }
                 }
-                SetColunms(ref m_ItemList, ref dataGrid1, Name, (int)All.UnitNo.InputList);
+                SetColumns(ref m_ItemList, ref dataGrid1, Name, (int)All.UnitNo.InputList);
 
                 // m_TopErrNo has to be current before Refresh, because CellFormatting colours rows
                 // using it.

@@ -220,7 +220,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             // Fills m_ItemListSrc with the item kind of each column. CellFormatting does nothing
             // while this is still null.
-            InputListControl.SetColunms(ref m_ItemListSrc, ref customGridDbc, this.Name);
+            InputListControl.SetColumns(ref m_ItemListSrc, ref customGridDbc, this.Name);
             // Snapshot of the input table as it was when the control loaded, handed out by
             // GetBackUpDt.
             m_dtBackUp = MainForm.GetConfP().GetDtInput(ConfigBase.ESeries.PW4001s).Copy();
@@ -230,11 +230,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             {
                 isP13 = true;
             }
-            InputListControl.SetInputListVieParam(ref customGridUnit, isP13, false);
+            InputListControl.SetInputListViewParam(ref customGridUnit, isP13, false);
 
             LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LibControl.GetUnitMaxSize());
 
-            InputListControl.SetColunms(ref m_ItemListDst, ref customGridUnit, this.Name);
+            InputListControl.SetColumns(ref m_ItemListDst, ref customGridUnit, this.Name);
 
             textBoxPath.Text = ms_PathBackUp;
 

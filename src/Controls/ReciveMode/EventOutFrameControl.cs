@@ -47,7 +47,7 @@ namespace CanEditor.Src.Controls.ReciveMode
 
         /// <summary>
         /// Used as the Edit button column's Name and compared in the click handlers; its header
-        /// text is "No" so that SetColunms can find it.
+        /// text is "No" so that SetColumns can find it.
         /// </summary>
         string m_StrEdit = "Edit";
 
@@ -133,7 +133,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             UpdateSettingItem();
             // Must run after DataSource is bound, because it matches the generated columns by
             // their header text.
-            SetColunms();
+            SetColumns();
             UpdateItem();
             CreateRightMenu();
         }
@@ -162,7 +162,7 @@ namespace CanEditor.Src.Controls.ReciveMode
         /// Runs only once, while m_ItemList is null. The headers are replaced with localized text
         /// here, so a second pass would match nothing and mark everything Unknown.
         /// </summary>
-        private void SetColunms()
+        private void SetColumns()
         {
             if (m_ItemList == null)
             {
