@@ -244,7 +244,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// Substring test, case sensitive only when isDistinction is true. An empty filter always
         /// matches, since IndexOf returns 0 for it.
         /// </summary>
-        private bool IsFileterContains(string strTarget, string strFilter, bool isDistinction)
+        private bool IsFilterContains(string strTarget, string strFilter, bool isDistinction)
         {
             bool ret = false;
             StringComparison strCmp = isDistinction ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
@@ -260,7 +260,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// empty one matches anything. Example: AND with message "ABS" and an empty signal filter
         /// shows every row whose message contains ABS.
         /// </summary>
-        private bool CheckContainsFilter(string strTargetMsg, string strTagetSig, string strFltMsg, string strFltSig, bool isFlt, bool isOr, bool isDistinction)
+        private bool CheckContainsFilter(string strTargetMsg, string strTargetSig, string strFltMsg, string strFltSig, bool isFlt, bool isOr, bool isDistinction)
         {
             bool ret = false;
             if (isFlt == true)
@@ -274,12 +274,12 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // フィルタ有効確認（どちらかがフィルタ有効であるか）
                     if (0 < strFltMsg.Length)
                     {
-                        isMsg = IsFileterContains(strTargetMsg, strFltMsg, isDistinction);
+                        isMsg = IsFilterContains(strTargetMsg, strFltMsg, isDistinction);
                         isExecFlt = true;
                     }
                     if (0 < strFltSig.Length)
                     {
-                        isSig = IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                        isSig = IsFilterContains(strTargetSig, strFltSig, isDistinction);
                         isExecFlt = true;
                     }
                     // いずれかがフィルタ一致、またはフィルタ無効は、表示
@@ -290,8 +290,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
                 else
                 {
-                    isMsg = IsFileterContains(strTargetMsg, strFltMsg, isDistinction);
-                    isSig = IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                    isMsg = IsFilterContains(strTargetMsg, strFltMsg, isDistinction);
+                    isSig = IsFilterContains(strTargetSig, strFltSig, isDistinction);
                     // 共にフィルタ一致は、表示
                     if (isMsg && isSig)
                     {
