@@ -210,11 +210,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             int srcl = bitLenChecked ? m_SrcCh : dst;
             int srce = m_cbItem[(int)EItem.ByteOrder].Checked ? m_SrcCh : dst;
             int startPos = conf.GetStartBit(srcp);
-            int endPos = conf.GetDataLen(srcl);
+            int dataLen = conf.GetDataLen(srcl);
             var byteOrder = conf.GetEndian(srce);
             // If the combined layout fails, none of start bit, length, byte order or value type is
             // written.
-            if (LibControl.CheckBitPos(endPos, startPos, byteOrder) == true)
+            if (LibControl.CheckBitPos(dataLen, startPos, byteOrder) == true)
             {
                 if (m_cbItem[(int)EItem.StartBit].Checked)
                 {
@@ -222,7 +222,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
                 if (bitLenChecked)
                 {
-                    conf.SetDataLen(dst, (byte)endPos);
+                    conf.SetDataLen(dst, (byte)dataLen);
                 }
                 if (m_cbItem[(int)EItem.ByteOrder].Checked)
                 {
