@@ -153,7 +153,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         public void ExecCopy()
         {
             var conf = MainForm.GetConfP().GetCanP().GetCanInput();
-            int rows = (int)MainForm.GetConfP().GetDtInput(ConfigBase.ESeries.PW4001s).Rows.Count;
+            int rows = MainForm.GetConfP().GetDtInput(ConfigBase.ESeries.PW4001s).Rows.Count;
             for (int i = 0; i < rows; i++)
             {
                 // The loop stops at the first disabled channel, so channels after it are never

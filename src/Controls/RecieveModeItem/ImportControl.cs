@@ -399,7 +399,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             bool isNpvP13 = false;
 
-            if ((ConfigBase.ESeries)MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
+            if (MainForm.GetConfP().GetBaseP().GetSeries() == ConfigBase.ESeries.PW4001s)
             {
                 tileAdd.Text = StrLib.GetStr(StrTblID.DbcAddPw);
                 labelAdd.Visible = false;
@@ -941,7 +941,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             string strMsg = "";
 
             int max;
-            if ((ConfigBase.ESeries)MainForm.GetConfP().GetBaseP().GetSeries()
+            if (MainForm.GetConfP().GetBaseP().GetSeries()
                 == ConfigBase.ESeries.PW4001s)
             {
                 max = 20;
@@ -1175,7 +1175,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     ConfigCanInput input = MainForm.GetConfP().GetCanP().GetCanInput();
                     bool store = !input.GetStore(e.RowIndex);
                     input.SetStore(e.RowIndex, store);
-                    gridView.Rows[e.RowIndex].Cells[(int)e.ColumnIndex].Value = store;
+                    gridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = store;
 
                     UpdateItem(false);
                     InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, 0);

@@ -194,7 +194,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 LabelTextBox.Text = m_sBData.GetSigName();
                 UnitTextBox.Text = m_sBData.GetUnit();
-                ConfigCanInput.EInputType Input = (ConfigCanInput.EInputType)m_sBData.GetInputType();
+                ConfigCanInput.EInputType Input = m_sBData.GetInputType();
                 RateTextBox.Text = StrParse.GetDigitStr(m_sBData.GetRatio(), 11);
                 OffsetTextBox.Text = StrParse.GetDigitStr(m_sBData.GetOffset(), 11);
                 Ret = true;
@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     CanInput.SetSigName(m_No, SigName);
                 }
 
-                CanInput.SetStartBit(m_No, (short)W_StartBit);
+                CanInput.SetStartBit(m_No, W_StartBit);
                 CanInput.SetEndian(m_No, (ConfigCanInput.EEndianType)W_Endian);
 
                 if (W_ItemType == (byte)ConfigCanInput.EItemType.IdCount)

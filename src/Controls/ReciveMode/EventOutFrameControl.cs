@@ -430,7 +430,7 @@ namespace CanEditor.Src.Controls.ReciveMode
                         {
                             // In non-ISO mode the byte count comes from the frame format and the
                             // DLC code, not from the stored data length.
-                            len = (int)EventOutOneFrameControl.GetDlcByte(ConfigCanEvent.TransFormat(dt.GetFrame(e.RowIndex)), dt.GetDlc(e.RowIndex));
+                            len = EventOutOneFrameControl.GetDlcByte(ConfigCanEvent.TransFormat(dt.GetFrame(e.RowIndex)), dt.GetDlc(e.RowIndex));
                         }
 
                         //----アップデート----
