@@ -346,7 +346,7 @@ namespace CanEditor.Src.Controls
             // Cells, numbering, the column map and the size label are refreshed only when the
             // table holds exactly 20 rows. With any other count, the grid stays bound but nothing
             // below runs.
-            if (MainForm.GetConfP().GetDtInput(ConfigBase.ESeries.PW4001s).Rows.Count == 20)
+            if (MainForm.GetConfP().GetDtInput(ConfigBase.ESeries.PW4001s).Rows.Count == (int)(All.CanChNum.InputCh))
             {
                 if (dataGrid1.Rows.Count == 0)
                 {

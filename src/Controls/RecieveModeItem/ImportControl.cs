@@ -445,7 +445,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
             }
 
-            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, 0);
+            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, (int)All.UnitNo.InputList);
         }
         /// <summary>
         /// True while DelateDtUpdate rebuilds the unit grid, so the CellFormatting handlers skip
@@ -944,7 +944,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (MainForm.GetConfP().GetBaseP().GetSeries()
                 == ConfigBase.ESeries.PW4001s)
             {
-                max = 20;
+                max = (int)(All.CanChNum.InputCh);
             }
             else
             {
@@ -1142,7 +1142,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 if (deleteForm.GetDeleteAct() == DeleteForm.DeleteAct.Selected)
                 {
                     m_isDtUpdating = true;
-                    MainForm.GetConfP().GetCanP().GetCanInput().DelateDtUpdate(ref customGridUnit, 20);
+                    MainForm.GetConfP().GetCanP().GetCanInput().DelateDtUpdate(ref customGridUnit, (int)(All.CanChNum.InputCh));
                     m_isDtUpdating = false;
                 }
                 else if (deleteForm.GetDeleteAct() == DeleteForm.DeleteAct.All)
@@ -1178,7 +1178,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     gridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = store;
 
                     UpdateItem(false);
-                    InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, 0);
+                    InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, (int)All.UnitNo.InputList);
 
                     Refresh();
                 }
