@@ -977,7 +977,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 if (isData == false)
                 {
                     input.SetValType(listNum, ConfigCanInput.EValType.Unsigned);
-                    input.SetDataLen(listNum, 16);
+                    input.SetDataLen(listNum, ConfigCanInput.IdBitLen);
                     input.SetRatio(listNum, 1);
                     input.SetOffset(listNum, 0);
                     StrParse.TruncateString(ref strMsg, (string)ms_dtDbcList.Rows[no]["Unit"], 7);

@@ -142,7 +142,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Setting Text here fires DataLenTextBox_TextChanged. That handler only
                     // updates m_BitLenBackUp for Unsigned or Signed, so the forced 32 or 64 never
                     // leaks into the backup.
-                    DataLenTextBox.Text = 32.ToString();
+                    DataLenTextBox.Text = ConfigCanInput.FloatBitLen.ToString();
                     break;
                 case ConfigCanInput.EValType.Double:
                     if (DataLenTextBox.Enabled == true)
@@ -150,7 +150,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                         m_BitLenBackUp = DataLenTextBox.Text;
                     }
                     DataLenTextBox.Enabled = false;
-                    DataLenTextBox.Text = 64.ToString();
+                    DataLenTextBox.Text = ConfigCanInput.DoubleBitLen.ToString();
                     break;
                 default:
                     DataLenTextBox.Enabled = true;
@@ -358,7 +358,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // ID count channels ignore the hidden fields and always use start bit 0, 16
                     // bits, unsigned.
                     W_StartBit = 0;
-                    W_DatLen = 16;
+                    W_DatLen = ConfigCanInput.IdBitLen;
                     W_ValType = (byte)(ConfigCanInput.EValType.Unsigned);
                 }
                 b |= !StrParse.ToNum(RateTextBox.Text, ref W_Ratio, NumberStyles.None);
@@ -391,7 +391,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 if (W_ItemType == (byte)ConfigCanInput.EItemType.IdCount)
                 {
-                    CanInput.SetDataLen(m_No, 16);
+                    CanInput.SetDataLen(m_No, ConfigCanInput.IdBitLen);
                     CanInput.SetValType(m_No, ConfigCanInput.EValType.Unsigned);
 
                 }
@@ -402,10 +402,10 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     switch ((ConfigCanInput.EValType)W_ValType)
                     {
                         case ConfigCanInput.EValType.Float:
-                            CanInput.SetDataLen(m_No, 32);
+                            CanInput.SetDataLen(m_No, ConfigCanInput.FloatBitLen);
                             break;
                         case ConfigCanInput.EValType.Double:
-                            CanInput.SetDataLen(m_No, 64);
+                            CanInput.SetDataLen(m_No, ConfigCanInput.DoubleBitLen);
                             break;
                         default:
                             CanInput.SetDataLen(m_No, W_DatLen);
@@ -640,7 +640,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void DataLenTextBox_TextChanged(object sender, EventArgs e)
         {
             // The length must parse as a byte between 1 and 64.
-            bool RangeOk = LibControl.IsRangeCheckTxtBox<byte>(ref DataLenTextBox, m_BackColor, 64, 1, NumberStyles.None);
+            bool RangeOk = LibControl.IsRangeCheckTxtBox<byte>(ref DataLenTextBox, m_BackColor, (byte)ConfigCanInput.EDataBitLen.Max, (byte)ConfigCanInput.EDataBitLen.Min, NumberStyles.None);
 
             // Whether a field fits depends on both length and start bit, so the start bit is
             // revalidated whenever the length changes.
@@ -669,7 +669,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             bool isInvalidBit = false;
 
             //  チェック
-            bool Ok = LibControl.IsRangeCheckTxtBox<Int16>(ref StartBitTextBox, m_BackColor, 5119, 0, NumberStyles.None);
+            bool Ok = LibControl.IsRangeCheckTxtBox<Int16>(ref StartBitTextBox, m_BackColor, (short)ConfigCanInput.EStartBit.Max, (short)ConfigCanInput.EStartBit.Min, NumberStyles.None);
 
             // The field-fit check runs only when the start bit is in range. When it passes, the
             // label is just hidden and its text is left unchanged.
