@@ -235,7 +235,7 @@ namespace CanEditor.Src.Controls
         {
             ConfigCanOutMsg canOutMsg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
             //data set
-            for (int i = 0; i < 512; i++)
+            for (int i = 0; i < LgDtPW4001.kMaxNumCanMeasOutputEdit; i++)
             {
                 m_OutDisplayTbl.Rows.Add(
                     i + 1,

@@ -494,7 +494,7 @@ namespace CanEditor.Src.Controls.ReciveMode
 
                 // Overwrites frames 0 to 19 with the selected frame's enable, frame, ID, DLC, data
                 // length, timing and all eight data words; the source row itself is skipped.
-                for (int count = 0; count < 20; count++)
+                for (int count = 0; count < ConfigCanEvent.kMaxNumUserFrame; count++)
                 {
                     if (index != count)
                     {
