@@ -242,9 +242,9 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             var dstId = conf.GetId(dst);
             var srcFrm = conf.GetFormat(m_SrcCh);
             var dstFrm = conf.GetFormat(dst);
-            // 2047 is the largest 11-bit standard ID and 536870911 the largest 29-bit extended ID.
-            uint dstM = (dstFrm == ConfigCan.FrameFormat.StandardID) ? 2047u : 536870911u;
-            uint srcM = (srcFrm == ConfigCan.FrameFormat.StandardID) ? 2047u : 536870911u;
+            // Largest ID of each format: 11 bits for a standard ID, 29 bits for an extended one.
+            uint dstM = (dstFrm == ConfigCan.FrameFormat.StandardID) ? (uint)Constants.EId.Max : (uint)Constants.EId.ExpMax;
+            uint srcM = (srcFrm == ConfigCan.FrameFormat.StandardID) ? (uint)Constants.EId.Max : (uint)Constants.EId.ExpMax;
 
             // With both items checked, format and ID are copied together, so they always stay
             // consistent with each other. With only one checked, it is copied only if the
