@@ -137,14 +137,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (ret)
             {
                 Color errColor = LibControl.GetAlartColor();
-                if (eventOutOneFrameDataControl1.IsExistForbiden() ||
-                    eventOutOneFrameDataControl2.IsExistForbiden() ||
-                    eventOutOneFrameDataControl3.IsExistForbiden() ||
-                    eventOutOneFrameDataControl4.IsExistForbiden() ||
-                    eventOutOneFrameDataControl5.IsExistForbiden() ||
-                    eventOutOneFrameDataControl6.IsExistForbiden() ||
-                    eventOutOneFrameDataControl7.IsExistForbiden() ||
-                    eventOutOneFrameDataControl8.IsExistForbiden() ||
+                if (eventOutOneFrameDataControl1.IsExistForbidden() ||
+                    eventOutOneFrameDataControl2.IsExistForbidden() ||
+                    eventOutOneFrameDataControl3.IsExistForbidden() ||
+                    eventOutOneFrameDataControl4.IsExistForbidden() ||
+                    eventOutOneFrameDataControl5.IsExistForbidden() ||
+                    eventOutOneFrameDataControl6.IsExistForbidden() ||
+                    eventOutOneFrameDataControl7.IsExistForbidden() ||
+                    eventOutOneFrameDataControl8.IsExistForbidden() ||
                     textBoxSendID.BackColor == errColor)
                 {
                     ret = false;

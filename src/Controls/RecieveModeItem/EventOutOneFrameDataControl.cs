@@ -61,7 +61,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <summary>
         /// True when a box shows the alert colour set by the range check.
         /// </summary>
-        public bool IsExistForbiden()
+        public bool IsExistForbidden()
         {
             foreach (TextBox box in m_TextBoxes)
             {
