@@ -474,16 +474,16 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             // Digit count passed to TransDigit for factor and offset: 6 on PW4001s, 11 otherwise.
             // Max and Min always use 5.
-            int det;
+            int digit;
             ConfigBase.ESeries series = MainForm.GetConfP().GetBaseP().GetSeries();
 
             if (series == ConfigBase.ESeries.PW4001s)
             {
-                det = 6;
+                digit = 6;
             }
             else
             {
-                det = 11;
+                digit = 11;
             }
 
             try
@@ -624,14 +624,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                                 double min = 0;
                                 if (StrParse.ToNum<double>(strs[(int)EConvItem.Factor], ref factor, NumberStyles.None) == true) // Factor
                                 {
-                                    if (StrParse.TransDigit(factor, ref factor, det) == true)
+                                    if (StrParse.TransDigit(factor, ref factor, digit) == true)
                                     {
                                         ms_dtDbcList.Rows[itemNo]["Ratio"] = factor;
                                     }
                                 }
                                 if (StrParse.ToNum<double>(strs[(int)EConvItem.Offset], ref offset, NumberStyles.None) == true) // Offset
                                 {
-                                    if (StrParse.TransDigit(offset, ref offset, det) == true)
+                                    if (StrParse.TransDigit(offset, ref offset, digit) == true)
                                     {
                                         ms_dtDbcList.Rows[itemNo]["Offset"] = offset;
                                     }
