@@ -198,9 +198,9 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             // Only the columns reset below can be sorted by header click, and each sort goes
             // through customGridDbc_Sorted.
-            foreach (DataGridViewColumn dir in customGridDbc.Columns)
+            foreach (DataGridViewColumn col in customGridDbc.Columns)
             {
-                dir.SortMode = DataGridViewColumnSortMode.NotSortable;
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
             customGridDbc.Columns[(int)ESrcItem.Msg].SortMode = DataGridViewColumnSortMode.Automatic;
