@@ -232,7 +232,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // @notice ConfigCanEvent で過剰なメモリ保持防止対策を行ってしまったため
                 //         ここで上限チェックを行う
                 int nLimitDlc = (MainForm.GetConfP().GetCanP().GetCanPort().GetInterface() == Config.LgDtPW4001.ModeCAN_.CAN) ?
-                    8 : 15;
+                    (int)ConfigClass.ConfigCanEvent.EDlc.StandardDlc : (int)ConfigClass.ConfigCanEvent.EDlc.Max;
                 // For the CAN interface the list holds only 0 to 8, so a larger stored DLC is cut
                 // to 8 to stay a valid index.
                 if (nLimitDlc < nDlc)
