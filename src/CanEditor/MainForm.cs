@@ -472,7 +472,7 @@ namespace CanEditor
         public static void CheckOsLang(int lang)
         {
             // 言語 (Osデフォルトにする場合は-1、それ以外の場合は0,1,2を受け付ける)
-            if(0 <= lang && lang <= 2)
+            if((int)ConfigBase.ELanguage.Min <= lang && lang <= (int)ConfigBase.ELanguage.Max)
             {
                 StrLib.SetLanguage((ConfigBase.ELanguage)(byte)lang);   // 明示的に指定された言語をセットする。
             }
