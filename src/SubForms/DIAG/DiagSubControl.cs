@@ -353,13 +353,13 @@ namespace CanEditor.Src.SubForms.DIAG
             }
             // The start and end limits depend on the byte count, so both are re-checked. For
             // Float/Double the end byte is then re-derived.
-            TextBoxRetStartChenged();
+            TextBoxRetStartChanged();
             TextBoxRetTermChanged();
             CheckTermData();
             updateInfoLine();
         }
 
-        private void TextBoxRetStartChenged()
+        private void TextBoxRetStartChanged()
         {
             // The start range is only checked while the byte count is valid. Otherwise the start
             // box is shown as neutral.
@@ -387,7 +387,7 @@ namespace CanEditor.Src.SubForms.DIAG
 
         private void TextBoxRetStart_TextChanged(object sender, EventArgs e)
         {
-            TextBoxRetStartChenged();
+            TextBoxRetStartChanged();
             TextBoxRetTermChanged();
             CheckTermData();
             updateInfoLine();
@@ -454,7 +454,7 @@ namespace CanEditor.Src.SubForms.DIAG
         /// Runs on every value type change. Integer types free the end byte again. Float/Double
         /// lock it, raise the byte count to at least 4 or 8, and reset the start to 0.
         /// </summary>
-        private void ChedckRetData()
+        private void CheckRetData()
         {
             string retByte;
             if (TypeComboBox.SelectedIndex < 2)
@@ -631,7 +631,7 @@ namespace CanEditor.Src.SubForms.DIAG
 
         private void TypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ChedckRetData();
+            CheckRetData();
             updateInfoLine();
         }
 
