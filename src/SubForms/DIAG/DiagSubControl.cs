@@ -76,7 +76,7 @@ namespace CanEditor.Src.SubForms.DIAG
         private Label LabelRetTerm;
         private TextBox TextBoxRetTerm;
         private Button buttonCalcRate;
-        private Label labelNumvber;
+        private Label labelNumber;
         private GroupBoxCustom groupBoxReply;
         private Label labelECU;
         private Label labelToPW;
@@ -261,7 +261,7 @@ namespace CanEditor.Src.SubForms.DIAG
                 labelSettings.Left = left + (width - labelSettings.Width) / 2;
                 left = groupBoxReply.Left;
                 width = groupBoxReply.Right - left;
-                labelNumvber.Left = left + (width - labelNumvber.Width) / 2;
+                labelNumber.Left = left + (width - labelNumber.Width) / 2;
             }
         }
 
@@ -984,7 +984,7 @@ namespace CanEditor.Src.SubForms.DIAG
             this.labelRetTermRange = new Label();
             this.LabelRetTerm = new Label();
             this.TextBoxRetTerm = new TextBox();
-            this.labelNumvber = new Label();
+            this.labelNumber = new Label();
             this.buttonCalcRate = new Button();
             this.labelECU = new Label();
             this.label2 = new Label();
@@ -1297,17 +1297,17 @@ namespace CanEditor.Src.SubForms.DIAG
             this.TextBoxRetTerm.TabIndex = 29;
             this.TextBoxRetTerm.TextChanged += new EventHandler(this.TextBoxRetTerm_TextChanged);
             // 
-            // labelNumvber
+            // labelNumber
             // 
-            this.labelNumvber.AutoSize = true;
-            this.labelNumvber.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.labelNumvber.Location = new Point(593, 260);
-            this.labelNumvber.Name = "labelNumvber";
-            this.labelNumvber.Size = new Size(166, 21);
-            this.labelNumvber.TabIndex = 131;
-            this.labelNumvber.Tag = "DIAGUseBytePos";
-            this.labelNumvber.Text = "Number of reply bytes";
-            this.labelNumvber.TextAlign = ContentAlignment.MiddleCenter;
+            this.labelNumber.AutoSize = true;
+            this.labelNumber.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelNumber.Location = new Point(593, 260);
+            this.labelNumber.Name = "labelNumber";
+            this.labelNumber.Size = new Size(166, 21);
+            this.labelNumber.TabIndex = 131;
+            this.labelNumber.Tag = "DIAGUseBytePos";
+            this.labelNumber.Text = "Number of reply bytes";
+            this.labelNumber.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // buttonCalcRate
             // 
@@ -1519,7 +1519,7 @@ namespace CanEditor.Src.SubForms.DIAG
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.groupBoxEcu);
-            this.Controls.Add(this.labelNumvber);
+            this.Controls.Add(this.labelNumber);
             this.Controls.Add(this.labelRetTermRange);
             this.Controls.Add(this.LabelRetTerm);
             this.Controls.Add(this.TextBoxRetTerm);
