@@ -34,9 +34,9 @@ namespace CanEditor.Src.SubForms.DIAG
 
             }
 
-            // No match yields 100. That equals the table's current count, so it lies one past the
-            // last valid index. The relation holds only while the table has exactly 100 entries.
-            if (i == -1) { i = 100; }
+            // No match yields Preset_Custom, one past the last valid index while the table has
+            // one entry per preset.
+            if (i == -1) { i = (int)ConfigCanDIAG.EPreSet.Preset_Custom; }
 
             return i;
         }

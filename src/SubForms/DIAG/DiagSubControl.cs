@@ -148,7 +148,7 @@ namespace CanEditor.Src.SubForms.DIAG
         private void DiagSubControl_Load(object sender, EventArgs e)
         {
             // The list position is cast to EPreSet, so the 100 entries must stay in enum order.
-            for (int i = 0, num = 100; i < num; i++)
+            for (int i = 0, num = (int)ConfigCanDIAG.EPreSet.Preset_Custom; i < num; i++)
             {
                 ComboBoxPreset.Items.Add(ConfigCanDIAG.GetPresetStr((ConfigCanDIAG.EPreSet)i));
             }
