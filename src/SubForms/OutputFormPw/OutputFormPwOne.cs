@@ -127,7 +127,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 
 		private TextBox textBoxUnit;
 
-		private static readonly string[] serchSubAlpha = new string[8] { " A", " B", " C", " D", " E", " F", " G", " H" };
+		private static readonly string[] searchSubAlpha = new string[8] { " A", " B", " C", " D", " E", " F", " G", " H" };
 
 		public OutputFormPwOne()
 		{
@@ -194,7 +194,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			if (ConfigCanOutMsg.GetCalcItemTblPos(calcItem, ref selectTypePos, ref selectItemMain, ref selectItemSub))
 			{
 				comboBoxFilter.SelectedIndex = selectTypePos;
-				UpdataCalcItem(true, true, selectItemSub, selectItemMain);
+				UpdateCalcItem(true, true, selectItemSub, selectItemMain);
 			}
 		}
 
@@ -319,7 +319,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			//数字が無ければ末尾の英字言語を取る
 			if (r == -1)
 			{
-				foreach (string s in serchSubAlpha)
+				foreach (string s in searchSubAlpha)
 				{
 					int c = str.IndexOf(s);
 					if (c != -1)
@@ -504,7 +504,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 		/// <summary>
 		/// 演算項目コンボボックスを更新
 		/// </summary>
-		private void UpdataCalcItem(bool isMain, bool isSub, int mainItem = 0, int subItem = 0)
+		private void UpdateCalcItem(bool isMain, bool isSub, int mainItem = 0, int subItem = 0)
 		{
 			UpdateComboBoxItem(isMain, isSub, mainItem, subItem);
 			UpdateNames();
@@ -1284,12 +1284,12 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 		{
 			// A filter change rebuilds both lists from slot 0. A main change rebuilds only the sub
 			// list.
-			UpdataCalcItem(true, true, 0, 0);
+			UpdateCalcItem(true, true, 0, 0);
 		}
 
 		private void comboBoxItemMain_TextChanged(object sender, EventArgs e)
 		{
-			UpdataCalcItem(false, true, 0, 0);
+			UpdateCalcItem(false, true, 0, 0);
 		}
 
 		private void comboBoxItemSub_TextChanged(object sender, EventArgs e)
