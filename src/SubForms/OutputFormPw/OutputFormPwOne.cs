@@ -467,7 +467,6 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			ConfigCanOutMsg.CalcItemType calcItem = GetCalcItemFromComboBox();
 			if (ConfigCanOutMsg.IsUdfCalcType(calcItem))
 			{
-                ConfigPw4001Base confItem = MainForm.GetConfP().GetPw4001P();
                 // This gives a 0-based index into the 20-entry work arrays, so the result must be
                 // 0 to 19. For example, 551 gives 2, shown as "UDF3_".
                 int udfNo = (short)calcItem - (short)ConfigCanOutMsg.CalcItemType.UDF1;
@@ -480,7 +479,6 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			}
 			else if (ConfigCanOutMsg.IsCanCalcType(calcItem))
 			{
-                ConfigPw4001Base confItem = MainForm.GetConfP().GetPw4001P();
                 // This gives a 0-based index into the 20-entry CAN work arrays. For example, 798
                 // gives 2, shown as "CAN3_".
                 int canNo = (short)calcItem - (short)ConfigCanOutMsg.CalcItemType.CAN1;
