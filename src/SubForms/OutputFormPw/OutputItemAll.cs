@@ -77,7 +77,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
                     if (((ButtonCustom)item).Type == ButtonCustom.ButtonType.ButtonTab)
                     {
                         m_listTab.Add((ButtonCustom)item);
-                        ((ButtonCustom)item).MouseClick += new MouseEventHandler(TabCliked);
+                        ((ButtonCustom)item).MouseClick += new MouseEventHandler(TabClicked);
                     }
                 }
             }
@@ -212,7 +212,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
         /// <summary>
         /// tab clicked event
         /// </summary>
-        private void TabCliked(object sender, EventArgs e)
+        private void TabClicked(object sender, EventArgs e)
         {
             UpdateItems(((ButtonCustom)sender).Name);
         }
