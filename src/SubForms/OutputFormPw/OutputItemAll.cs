@@ -39,7 +39,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
         private ButtonCustom buttonTabP_2_0;
         private ButtonCustom buttonTabInteg_3_0;
         private ButtonCustom buttonTabMoter_4_0;
-        private ButtonCustom buttonTabMoter_5_0;
+        private ButtonCustom buttonTabOther_5_0;
         private GrayTileCustom grayTileCustom1;
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
         {
             this.label9 = new System.Windows.Forms.Label();
             this.grayTileCustom1 = new CanEditor.Src.CustomTool.GrayTileCustom();
-            this.buttonTabMoter_5_0 = new CanEditor.Src.CustomTool.ButtonCustom();
+            this.buttonTabOther_5_0 = new CanEditor.Src.CustomTool.ButtonCustom();
             this.buttonTabMoter_4_0 = new CanEditor.Src.CustomTool.ButtonCustom();
             this.buttonTabInteg_3_0 = new CanEditor.Src.CustomTool.ButtonCustom();
             this.buttonTabP_2_0 = new CanEditor.Src.CustomTool.ButtonCustom();
@@ -409,19 +409,19 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.grayTileCustom1.UseSelectable = true;
             this.grayTileCustom1.Click += new System.EventHandler(this.grayTileCustom1_Click);
             // 
-            // buttonTabMoter_5_0
+            // buttonTabOther_5_0
             // 
-            this.buttonTabMoter_5_0.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.buttonTabMoter_5_0.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.buttonTabMoter_5_0.Location = new System.Drawing.Point(458, 59);
-            this.buttonTabMoter_5_0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.buttonTabMoter_5_0.Name = "buttonTabMoter_5_0";
-            this.buttonTabMoter_5_0.Selected = false;
-            this.buttonTabMoter_5_0.Size = new System.Drawing.Size(91, 27);
-            this.buttonTabMoter_5_0.TabIndex = 355;
-            this.buttonTabMoter_5_0.Tag = "OutFltOther";
-            this.buttonTabMoter_5_0.Text = "Other";
-            this.buttonTabMoter_5_0.Type = CanEditor.Src.CustomTool.ButtonCustom.ButtonType.ButtonTab;
+            this.buttonTabOther_5_0.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.buttonTabOther_5_0.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.buttonTabOther_5_0.Location = new System.Drawing.Point(458, 59);
+            this.buttonTabOther_5_0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.buttonTabOther_5_0.Name = "buttonTabOther_5_0";
+            this.buttonTabOther_5_0.Selected = false;
+            this.buttonTabOther_5_0.Size = new System.Drawing.Size(91, 27);
+            this.buttonTabOther_5_0.TabIndex = 355;
+            this.buttonTabOther_5_0.Tag = "OutFltOther";
+            this.buttonTabOther_5_0.Text = "Other";
+            this.buttonTabOther_5_0.Type = CanEditor.Src.CustomTool.ButtonCustom.ButtonType.ButtonTab;
             // 
             // buttonTabMoter_4_0
             // 
@@ -565,7 +565,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grayTileCustom1);
-            this.Controls.Add(this.buttonTabMoter_5_0);
+            this.Controls.Add(this.buttonTabOther_5_0);
             this.Controls.Add(this.buttonTabMoter_4_0);
             this.Controls.Add(this.buttonTabInteg_3_0);
             this.Controls.Add(this.buttonTabP_2_0);
