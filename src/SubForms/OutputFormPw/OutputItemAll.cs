@@ -91,7 +91,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
             ConfigCanOutMsg msg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
 
             //512 items
-            int count = 512;
+            int count = LgDtPW4001.kMaxNumCanMeasOutputEdit;
             ConfigCanOutMsg.CalcItemType calcType;
             int typeButton = 0;
             int posX = 0;
