@@ -75,7 +75,7 @@ namespace CanEditor.Src.SubForms
 
         private void Lbl_MouseLeave(object sender, EventArgs e)
         {
-            ((StartFormLabel)sender).RefleshBorder();
+            ((StartFormLabel)sender).RefreshBorder();
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace CanEditor.Src.SubForms.StartFormItem
         /// <summary>
         /// Removes the hover frame.
         /// </summary>
-        public void RefleshBorder()
+        public void RefreshBorder()
         {
             m_IsBorder = false;
             Invalidate();
