@@ -53,8 +53,8 @@ namespace CanEditor.Src.SubForms
             this.ContinueLbl.Top = this.OpenFileLbl.Top;
             this.OpenFileLbl.Top = this.RecieveFileLbl.Top;
 
-            int buttom = this.checkBox1.Bottom-this.Top + 20;
-            int decrease = this.Bottom - buttom;
+            int bottom = this.checkBox1.Bottom-this.Top + 20;
+            int decrease = this.Bottom - bottom;
             // The height shrinks by the space the hidden items freed. Setting max equal to min
             // fixes the form at that height.
             this.MinimumSize = new Size(this.MinimumSize.Width, this.MinimumSize.Height - decrease);
