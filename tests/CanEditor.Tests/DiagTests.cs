@@ -42,11 +42,11 @@ namespace CanEditor.Tests
                 var ctl = TestUtil.Field<DiagSubControl>(dlg, "diagSubControl1");
                 // [0xF431] Distance traveled since DTCs cleared: its standard value has two bytes.
                 TestUtil.Field<ComboBox>(ctl, "ComboBoxPreset").SelectedIndex = 4;
-                TestUtil.Click(ctl, "buttonCalcRate");
+                TestUtil.Click(ctl, "buttonExecPreset");
                 Assert.Equal(new[] { "2", "0", "1" }, new[] { TestUtil.Field<TextBox>(ctl, "TextBoxRetByte").Text,
                     TestUtil.Field<TextBox>(ctl, "TextBoxRetStart").Text, TestUtil.Field<TextBox>(ctl, "TextBoxRetTerm").Text });
                 TestUtil.Field<ComboBox>(ctl, "ComboBoxPreset").SelectedIndex = (int)preset;
-                TestUtil.Click(ctl, "buttonCalcRate");
+                TestUtil.Click(ctl, "buttonExecPreset");
                 Assert.Equal("F49Ah", TestUtil.Field<TextBox>(ctl, "IDTextBox").Text);
                 Assert.Equal("6", TestUtil.Field<TextBox>(ctl, "TextBoxRetByte").Text);
                 // The numbers count, not their texts.

@@ -75,7 +75,7 @@ namespace CanEditor.Src.SubForms.DIAG
         private Label labelRetTermRange;
         private Label LabelRetTerm;
         private TextBox TextBoxRetTerm;
-        private Button buttonCalcRate;
+        private Button buttonExecPreset;
         private Label labelNumber;
         private GroupBoxCustom groupBoxReply;
         private Label labelECU;
@@ -635,7 +635,7 @@ namespace CanEditor.Src.SubForms.DIAG
             updateInfoLine();
         }
 
-        private void buttonCalcRate_Click(object sender, EventArgs e)
+        private void buttonExecPreset_Click(object sender, EventArgs e)
         {
             // Copies the selected preset into every field.
             DiagPreset preset = m_PresetList.GetPreset(ComboBoxPreset.SelectedIndex);
@@ -985,7 +985,7 @@ namespace CanEditor.Src.SubForms.DIAG
             this.LabelRetTerm = new Label();
             this.TextBoxRetTerm = new TextBox();
             this.labelNumber = new Label();
-            this.buttonCalcRate = new Button();
+            this.buttonExecPreset = new Button();
             this.labelECU = new Label();
             this.label2 = new Label();
             this.label1 = new Label();
@@ -1309,17 +1309,17 @@ namespace CanEditor.Src.SubForms.DIAG
             this.labelNumber.Text = "Number of reply bytes";
             this.labelNumber.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // buttonCalcRate
+            // buttonExecPreset
             // 
-            this.buttonCalcRate.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.buttonCalcRate.Location = new Point(134, 194);
-            this.buttonCalcRate.Name = "buttonCalcRate";
-            this.buttonCalcRate.Size = new Size(688, 26);
-            this.buttonCalcRate.TabIndex = 21;
-            this.buttonCalcRate.Tag = "DIAGExecPreSet";
-            this.buttonCalcRate.Text = "Exec the selected preset";
-            this.buttonCalcRate.UseVisualStyleBackColor = true;
-            this.buttonCalcRate.Click += new EventHandler(this.buttonCalcRate_Click);
+            this.buttonExecPreset.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.buttonExecPreset.Location = new Point(134, 194);
+            this.buttonExecPreset.Name = "buttonExecPreset";
+            this.buttonExecPreset.Size = new Size(688, 26);
+            this.buttonExecPreset.TabIndex = 21;
+            this.buttonExecPreset.Tag = "DIAGExecPreSet";
+            this.buttonExecPreset.Text = "Exec the selected preset";
+            this.buttonExecPreset.UseVisualStyleBackColor = true;
+            this.buttonExecPreset.Click += new EventHandler(this.buttonExecPreset_Click);
             // 
             // labelECU
             // 
@@ -1513,7 +1513,7 @@ namespace CanEditor.Src.SubForms.DIAG
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.buttonCalcRate);
+            this.Controls.Add(this.buttonExecPreset);
             this.Controls.Add(this.labelSettings);
             this.Controls.Add(this.labelECU);
             this.Controls.Add(this.label2);
