@@ -589,8 +589,8 @@ namespace CanEditor.Src.SubForms.DIAG
         {
             bool ret = false;
             bool maxMin = LibControl.IsRangeCheckTxtBox(ref tBox, m_BackColor, max, min, NumberStyles.None);
-            bool digit5 = StrParse.CheckValidNum(tBox.Text, digit);
-            if ((maxMin == false) || (digit5 == false))
+            bool digitOk = StrParse.CheckValidNum(tBox.Text, digit);
+            if ((maxMin == false) || (digitOk == false))
             {
                 tBox.BackColor = LibControl.GetAlartColor();
                 m_isInfo = false;
@@ -602,7 +602,7 @@ namespace CanEditor.Src.SubForms.DIAG
             }
             if (itemTxt.Length != 0)
             {
-                SetErrLabel(itemTxt, (maxMin == false), (digit5 == false), isDefault);
+                SetErrLabel(itemTxt, (maxMin == false), (digitOk == false), isDefault);
             }
             return ret;
         }
