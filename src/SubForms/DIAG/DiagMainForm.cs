@@ -106,7 +106,7 @@ namespace CanEditor.Src.SubForms.DIAG
         {
             if (diag.GetAuto(no) == OnOff.On)
             {
-                return DiagSubControl.convertOutputCanIdToExpectedResponsedId(diag.GetID(no), diag.GetFormat(no));
+                return DiagSubControl.convertOutputCanIdToExpectedResponseId(diag.GetID(no), diag.GetFormat(no));
             }
             return diag.GetIDtoPw(no);
         }

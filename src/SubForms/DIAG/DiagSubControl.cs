@@ -786,7 +786,7 @@ namespace CanEditor.Src.SubForms.DIAG
         /// 7E8h; an ID above 7F7h returns 0. Extended: the upper 16 bits are kept and the two low
         /// bytes swapped, e.g. 18DA10F1h gives 18DAF110h.
         /// </summary>
-        public static UInt32 convertOutputCanIdToExpectedResponsedId(UInt32 outID, ConfigCan.FrameFormat aFormat)
+        public static UInt32 convertOutputCanIdToExpectedResponseId(UInt32 outID, ConfigCan.FrameFormat aFormat)
         {
             UInt32 retID = 0;
 
@@ -819,7 +819,7 @@ namespace CanEditor.Src.SubForms.DIAG
             {
                 if (checkBoxAuto.Checked)
                 {
-                    UInt32 subID = convertOutputCanIdToExpectedResponsedId(ecuID, (ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex);
+                    UInt32 subID = convertOutputCanIdToExpectedResponseId(ecuID, (ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex);
                     textBoxPw.Text = LibControl.GetHexFooter(subID);
                 }
             }
@@ -936,7 +936,7 @@ namespace CanEditor.Src.SubForms.DIAG
                 UInt32 ecuID = 0;
                 if (StrParse.ToNum(LibControl.GetHexStr(IDTextBoxEcu.Text), ref ecuID, NumberStyles.HexNumber))
                 {
-                    UInt32 subID = convertOutputCanIdToExpectedResponsedId(ecuID, (ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex);
+                    UInt32 subID = convertOutputCanIdToExpectedResponseId(ecuID, (ConfigCan.FrameFormat)comboBoxFormat.SelectedIndex);
                     textBoxPw.Text = LibControl.GetHexFooter(subID);
                 }
             }
