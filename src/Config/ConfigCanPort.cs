@@ -192,7 +192,7 @@ namespace CanEditor.Src.Config
         {
             m_DtCanPort.Rows[0][m_ColDataBitrate] = bitrate;
         }
-        public static string GetDataBitrate(FDDataSpeedCAN_ target)
+        public static string GetDataBitrateStr(FDDataSpeedCAN_ target)
         {
             string result = "";
             switch (target) {

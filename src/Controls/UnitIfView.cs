@@ -27,7 +27,7 @@ namespace CanEditor.Src.Controls
             if (port.GetInterface() != LgDtPW4001.ModeCAN_.CAN)
             {
                 P1Baud.Text = ConfigCanPort.GetBitrateStrFd(port.GetBitrateFd());
-                P1DBaud.Text = ConfigCanPort.GetDataBitrate(port.GetDataBitrate());
+                P1DBaud.Text = ConfigCanPort.GetDataBitrateStr(port.GetDataBitrate());
                 P1Dpoint.Text = (MainForm.GetConfP().GetCanP().GetCanPort().GetDataSampPoint() / (double)10).ToString() + "%";
             }
             else {

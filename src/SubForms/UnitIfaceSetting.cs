@@ -25,7 +25,7 @@ namespace CanEditor.Src.SubForms
             comboBoxTerm.Items.Add(ConfigCanPort.GetTerminatorStr(true));
             for (LgDtPW4001.FDDataSpeedCAN_ i = 0; i < LgDtPW4001.FDDataSpeedCAN_.Num; i++)
             {
-                comboBoxDBitrate.Items.Add(ConfigCanPort.GetDataBitrate(i));
+                comboBoxDBitrate.Items.Add(ConfigCanPort.GetDataBitrateStr(i));
             }
 
             // Sample points are stored in tenths of a percent and shown in percent.
