@@ -231,7 +231,7 @@ namespace CanEditor.Src.Controls
         /// 表示データ作成
         /// PW4001
         /// </summary>
-        private void UpdataItemPW()
+        private void UpdateItemPW()
         {
             ConfigCanOutMsg canOutMsg = MainForm.GetConfP().GetCanP().GetCanOutMsg();
             //data set
@@ -263,7 +263,7 @@ namespace CanEditor.Src.Controls
             var s = MainForm.GetConfP().GetBaseP().GetSeries();
             if (m_isPw)
             {
-                UpdataItemPW();
+                UpdateItemPW();
             }
             UpdateCheck();
         }
