@@ -469,7 +469,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			{
                 // This gives a 0-based index into the 20-entry work arrays, so the result must be
                 // 0 to 19. For example, 551 gives 2, shown as "UDF3_".
-                int udfNo = (short)calcItem - (short)ConfigCanOutMsg.CalcItemType.UDF1;
+                int udfNo = calcItem - ConfigCanOutMsg.CalcItemType.UDF1;
 				textBoxSignal.Enabled = true;
 				textBoxSignal.Text = m_strUdfNameWork[udfNo];
 				textBoxUnit.Enabled = true;
@@ -481,7 +481,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			{
                 // This gives a 0-based index into the 20-entry CAN work arrays. For example, 798
                 // gives 2, shown as "CAN3_".
-                int canNo = (short)calcItem - (short)ConfigCanOutMsg.CalcItemType.CAN1;
+                int canNo = calcItem - ConfigCanOutMsg.CalcItemType.CAN1;
 				textBoxSignal.Enabled = true;
 				textBoxSignal.Text = m_strCanNameWork[canNo];
 				textBoxUnit.Enabled = true;
@@ -1240,14 +1240,14 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 				ConfigPw4001Base confItem = MainForm.GetConfP().GetPw4001P();
 				// Only the name and unit of the item selected at OK are written. Work-array edits
 				// made to other entries are not saved.
-				int udfNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.UDF1);
+				int udfNo = calcItem - ConfigCanOutMsg.CalcItemType.UDF1;
 				confItem.SetUdfName(udfNo, textBoxSignal.Text);
 				confItem.SetUdfUnit(udfNo, textBoxUnit.Text);
 			}
 			else if (ConfigCanOutMsg.IsCanCalcType(calcItem))
 			{
 				ConfigCanInput canInput = MainForm.GetConfP().GetCanP().GetCanInput();
-				int canNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.CAN1);
+				int canNo = calcItem - ConfigCanOutMsg.CalcItemType.CAN1;
 				canInput.SetSigName(canNo, textBoxSignal.Text);
 				canInput.SetUnit(canNo, textBoxUnit.Text);
 			}
@@ -1324,7 +1324,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			ConfigCanOutMsg.CalcItemType calcItem = GetCalcItemFromComboBox();
 			if (ConfigCanOutMsg.IsUdfCalcType(calcItem))
 			{
-				int udfNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.UDF1);
+				int udfNo = calcItem - ConfigCanOutMsg.CalcItemType.UDF1;
 				// UDF names are limited to 8 characters and CAN names to 40. All units are limited
 				// to 8.
 				textBoxSignalChange(ref textBoxSignal, 8);
@@ -1332,7 +1332,7 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			}
 			else if (ConfigCanOutMsg.IsCanCalcType(calcItem))
 			{
-				int canNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.CAN1);
+				int canNo = calcItem - ConfigCanOutMsg.CalcItemType.CAN1;
 				textBoxSignalChange(ref textBoxSignal, 40);
 				this.m_strCanNameWork[canNo] = textBoxSignal.Text;
 			}
@@ -1343,13 +1343,13 @@ namespace CanEditor.Src.SubForms.OutputFormPw
 			ConfigCanOutMsg.CalcItemType calcItem = GetCalcItemFromComboBox();
 			if (ConfigCanOutMsg.IsUdfCalcType(calcItem))
 			{
-				int udfNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.UDF1);
+				int udfNo = calcItem - ConfigCanOutMsg.CalcItemType.UDF1;
 				textBoxSignalChange(ref textBoxUnit, 8);
 				this.m_strUdfUnitWork[udfNo] = textBoxUnit.Text;
 			}
 			else if (ConfigCanOutMsg.IsCanCalcType(calcItem))
 			{
-				int canNo = (short)((short)calcItem - (short)ConfigCanOutMsg.CalcItemType.CAN1);
+				int canNo = calcItem - ConfigCanOutMsg.CalcItemType.CAN1;
 				textBoxSignalChange(ref textBoxUnit, 8);
 				this.m_strCanUnitWork[canNo] = textBoxUnit.Text;
 			}
