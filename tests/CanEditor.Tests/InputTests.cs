@@ -213,10 +213,11 @@ namespace CanEditor.Tests
         }
 
         /// <summary>
-        /// Import tile: opens the file, adds every signal and closes with the tile; returns the
-        /// number of signals the file showed (asserts inside a dialog would leave it open).
+        /// Import tile: opens the file, sets the signal filter when one is given, adds every signal
+        /// and closes with the tile; returns the number of signals shown (asserts inside a dialog
+        /// would leave it open).
         /// </summary>
-        private static int Import(InputListControl list, string path, string close)
+        private static int Import(InputListControl list, string path, string close, string signalFilter = null)
         {
             int rows = 0;
             TestUtil.OnDialog<ImportForm>(d =>
@@ -224,8 +225,18 @@ namespace CanEditor.Tests
                 var import = TestUtil.Field<ImportControl>(d, "importControl1");
                 OnFileDialog(TestUtil.Field<OpenFileDialog>(import, "openFileDialog1"), path);
                 TestUtil.Click(import, "buttonOpen");
+                if (signalFilter != null)
+                {
+                    TestUtil.OnDialog<FilterForm>(f =>
+                    {
+                        TestUtil.Field<CheckBox>(f, "checkBoxFilter").Checked = true;
+                        TestUtil.Field<TextBox>(f, "textBoxSig").Text = signalFilter;
+                        TestUtil.Click(f, "OkBtn");
+                    });
+                    TestUtil.Click(import, "buttonFilter");
+                }
                 var grid = TestUtil.Field<DataGridView>(import, "customGridDbc");
-                rows = grid.Rows.Count;
+                rows = grid.Rows.GetRowCount(DataGridViewElementStates.Visible);
                 grid.SelectAll();
                 TestUtil.Click(import, "tileAdd");
                 TestUtil.Click(d, close);
@@ -258,6 +269,8 @@ namespace CanEditor.Tests
                     Assert.Equal(LgDt.OnOff.Off, Input().GetEnable(0));
 
                     Assert.Equal(4, Import(list, path, "OkBtn"));
+                    // Temp and Torque match; the last row, Curr, is hidden.
+                    Assert.Equal(2, Import(list, path, "CancelBtn", "t"));
                 }
             }
             finally

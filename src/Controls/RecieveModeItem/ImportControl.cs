@@ -342,6 +342,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 bool isDistinction = (cfgBase.GetFilterDistinction() == ConfigBase.EFilterDistinction.On) ? true : false;
                 string strFltMsg = cfgBase.GetFilterMessage();
                 string strFltSig = cfgBase.GetFilterSignal();
+                BindingManagerBase binding = customGridDbc.BindingContext[customGridDbc.DataSource];
 
                 for (int i = 0; i < rowNum; ++i)
                 {
@@ -349,7 +350,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                     // The current cell is cleared before each visibility change, because
                     // DataGridView does not allow hiding the row that holds the current cell.
+                    // Mono also refuses to hide the row at the binding's position, so the
+                    // position moves on to the next row. Mono puts it on a shown row, so the
+                    // last row still shown stays: a filter that matches nothing leaves one.
                     customGridDbc.CurrentCell = null;
+                    binding.Position = (i + 1) % rowNum;
 
                     var strMsg = (string)customGridDbc.Rows[i].Cells[1].Value;
                     var strSig = (string)customGridDbc.Rows[i].Cells[4].Value;
@@ -364,7 +369,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                         customGridDbc.Rows[i].Cells[(int)ESrcItem.No].Value = actualNumber.ToString();
                         customGridDbc.Rows[i].Visible = true;
                     }
-                    else
+                    else if (binding.Position != i)
                     {
                         customGridDbc.Rows[i].Visible = false;
                     }
